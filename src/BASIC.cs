@@ -216,6 +216,7 @@ namespace JellyBean
 			// Past the last line, GetFirstCharIndexFromLine returns -1 or repeats the start of
 			// line2, so the range runs to the end of the text instead.
 			if (p2 < 0 || p2 == this.richTextBox.GetFirstCharIndexFromLine(line2)) p2 = this.richTextBox.TextLength;
+			else p2--;
 
 			// An empty range is left alone so that empty text isn't replaced.
 			if (p2 > p1)
@@ -297,6 +298,118 @@ namespace JellyBean
 		}
 
 		public StringBuilder colouredRichText;
+
+		/// <summary>
+		/// The statement words of the BASIC that the wizards generate, each with the one-line
+		/// description that the hover tip shows. The colouring takes its keywords from here too.
+		/// </summary>
+		private static readonly System.Collections.Generic.Dictionary<string, string> keywords =
+			new System.Collections.Generic.Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "DIM", "DIM name[:size] - declares a variable" },
+			{ "LET", "LET variable = expression - assigns a value" },
+			{ "IF", "IF condition THEN ... - runs the rest when the condition is true" },
+			{ "THEN", "IF condition THEN ... - what follows runs when the condition is true" },
+			{ "GOTO", "GOTO label - continues at the label" },
+			{ "GOSUB", "GOSUB label - calls the subroutine at the label" },
+			{ "RETURN", "RETURN - returns from a subroutine" },
+			{ "END", "END - ends the program" },
+			{ "WHEN", "WHEN event ... - runs code when a timer or interrupt event occurs" },
+			{ "INPUT", "INPUT pin - sets a pin as a digital input or reads it" },
+			{ "OUTPUT", "OUTPUT pin - sets a pin as a digital output or writes it" },
+			{ "ANALOG", "ANALOG pin - sets a pin as an analog input or reads it" },
+			{ "UART", "UART - sets up or uses the serial port" },
+			{ "SPI", "SPI - sets up or uses the SPI bus" },
+			{ "PWM", "PWM channel - sets up or drives a PWM output" },
+			{ "SERVO", "SERVO pin - drives a servo" },
+			{ "MOTORS", "MOTORS - sets up or drives the DC motors" },
+			{ "STEPPER", "STEPPER - sets up or drives a stepper motor" },
+			{ "LCD", "LCD - sets up or writes to the LCD display" },
+			{ "RECEIVE", "RECEIVE device variable - receives a value" },
+			{ "SEND", "SEND device value - sends a value" },
+			{ "PRINT", "PRINT device value - prints a value as text" },
+			{ "USB", "USB - the USB link to the PC" },
+		};
+
+		/// <summary>
+		/// Appends one line of RTF to colouredRichText: the comment dark green (\cf2), string
+		/// literals red (\cf1), keywords blue (\cf3) and the rest black (\cf0). The \par that
+		/// ends a line is written before the next one, because Mono's RichTextBox keeps a closing
+		/// \par as one more empty line.
+		/// </summary>
+		private void colour_line(string line)
+		{
+			if (!colouredRichText.ToString(colouredRichText.Length - 2, 2).Equals("}\n"))
+				colouredRichText.Append("\\par\n");
+			int i = 0;
+			while (i < line.Length)
+			{
+				char c = line[i];
+				int end;
+				if (c == '\'')
+				{
+					end = line.Length;
+					colouredRichText.Append("\\cf2 ");
+				}
+				else if (c == '"')
+				{
+					end = line.IndexOf('"', i + 1);
+					end = end < 0 ? line.Length : end + 1;
+					colouredRichText.Append("\\cf1 ");
+				}
+				else if (char.IsLetterOrDigit(c) || c == '_')
+				{
+					end = i;
+					while (end < line.Length && (char.IsLetterOrDigit(line[end]) || line[end] == '_')) end++;
+					colouredRichText.Append(keywords.ContainsKey(line.Substring(i, end - i)) ? "\\cf3 " : "\\cf0 ");
+				}
+				else
+				{
+					end = i + 1;
+					colouredRichText.Append("\\cf0 ");
+				}
+				for (; i < end; i++)
+				{
+					c = line[i];
+					if (c == '\\' || c == '{' || c == '}')
+						colouredRichText.Append('\\').Append(c);
+					else if (c == '\t')
+						colouredRichText.Append("\\tab ");
+					else if (c > 127)
+						colouredRichText.Append("\\u").Append((int)c).Append('?');
+					else if (c != '\n' && c != '\r')
+						colouredRichText.Append(c);
+				}
+			}
+			colouredRichText.Append("\\cf0 ");
+		}
+
+		/// <summary>
+		/// Shows the description of the keyword under the mouse pointer when Show Tips is on.
+		/// </summary>
+		private void richTextBox_MouseHover(object sender, EventArgs e)
+		{
+			string tip = null;
+			if (Preferences.ShowTips && richTextBox.TextLength > 0)
+			{
+				Point point = richTextBox.PointToClient(Control.MousePosition);
+				int index = richTextBox.GetCharIndexFromPosition(point);
+				string text = richTextBox.Text;
+				int start = index, end = index;
+				while (start > 0 && char.IsLetter(text[start - 1])) start--;
+				while (end < text.Length && char.IsLetter(text[end])) end++;
+				if (end > start)
+					keywords.TryGetValue(text.Substring(start, end - start), out tip);
+				if (tip != null)
+				{
+					toolTip.Active = true;
+					toolTip.Show(tip, richTextBox, point.X, point.Y + 20, 5000);
+				}
+			}
+			if (tip == null)
+				toolTip.Hide(richTextBox);
+			richTextBox.reset_hover();
+		}
 
         /// <summary>
         /// Required method for Designer support - do not modify
@@ -418,6 +531,9 @@ namespace JellyBean
                 int end = richTextBox.GetFirstCharIndexFromLine(richTextBox.GetLineFromCharIndex(line) + 1);
                 // On the last line there is no following line, so the end becomes the text length.
                 if (end < 0 || line == end) end = richTextBox.TextLength;
+                // Otherwise the line's newline stays out of the selection, which Mono's RichTextBox
+                // can't replace with RTF.
+                else end--;
 
                 if (end > line)
                 {

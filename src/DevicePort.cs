@@ -28,6 +28,63 @@ namespace JellyBean
             return Open(false);
         }
 
+        /// <summary>
+        /// Opens the board's port: the highest port name that opens, since the board's USB port
+        /// is the newest. With quiet false a message says when no port opens.
+        /// </summary>
+        public static bool Open(bool quiet)
+        {
+            if (IsOpen())
+                return true;
+
+            string[] names = SerialPort.GetPortNames();
+            Array.Sort(names);
+            for (int i = names.Length - 1; i >= 0; i--)
+            {
+                SerialPort port = new SerialPort(names[i], 9600, Parity.None, 8, StopBits.One);
+                port.ReadTimeout = 500;
+                port.WriteTimeout = 500;
+                try
+                {
+                    port.Open();
+                }
+                catch (Exception e)
+                {
+                    continue;
+                }
+                serialPort = port;
+                handler = new SerialDataReceivedEventHandler(serialPort_DataReceived);
+                serialPort.DataReceived += handler;
+                // Mono's SerialPort never raises DataReceived, so a poll calls the same handler
+                // while bytes are waiting.
+                if (Type.GetType("Mono.Runtime") != null)
+                    new System.Threading.Thread(poll) { IsBackground = true }.Start(port);
+                return true;
+            }
+
+            if (!quiet)
+                MessageBox.Show("No board was found.\nCheck that the board is connected to a USB port.",
+                                "USB Connection", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        private static void poll(object port)
+        {
+            SerialPort p = (SerialPort)port;
+            while (p.IsOpen)
+            {
+                try
+                {
+                    if (p.IsOpen && p.BytesToRead > 0)
+                        serialPort_DataReceived(p, null);
+                }
+                catch (Exception e)
+                {
+                }
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         public static bool IsOpen()
         {
             if (serialPort == null)

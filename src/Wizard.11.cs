@@ -418,10 +418,10 @@ namespace JellyBean {
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
     protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
-      // base.Dispose sits in finally so it still runs if ahk throws.
+      // base.Dispose sits in finally so it still runs if CleanUp throws.
       try {
         if (disposing) {
-          this.ahk();
+          this.CleanUp();
         }
       }
       finally {

@@ -1,0 +1,54 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using JellyBean;
+
+namespace JellyBean.Tests
+{
+	/// <summary>
+	/// Starts the program through its own Main on a thread of its own, and runs test code on
+	/// that thread, where the windows live.
+	/// </summary>
+	public static class Ui
+	{
+		private static Form1 form;
+
+		public static Form1 Form
+		{
+			get
+			{
+				if (form == null || form.IsDisposed)
+				{
+					Thread thread = new Thread(() => typeof(Form1).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+					thread.IsBackground = true;
+					thread.SetApartmentState(ApartmentState.STA);
+					thread.Start();
+					while (Application.OpenForms.Count == 0 || !Application.OpenForms[0].IsHandleCreated)
+						Thread.Sleep(50);
+					form = (Form1)Application.OpenForms[0];
+				}
+				return form;
+			}
+		}
+
+		public static T Run<T>(Func<T> f)
+		{
+			return (T)Form.Invoke(f);
+		}
+
+		public static void Run(Action f)
+		{
+			Form.Invoke(f);
+		}
+
+		/// <summary>
+		/// Lets the UI thread handle what is queued, as the message loop would between events.
+		/// </summary>
+		public static void Settle(int ms = 200)
+		{
+			Thread.Sleep(ms);
+			Run(() => Application.DoEvents());
+		}
+	}
+}
