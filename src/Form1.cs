@@ -46,6 +46,18 @@ namespace JellyBean
 		private System.Windows.Forms.ToolStripSeparator optionsSeparator;
 		private System.Windows.Forms.ToolStripMenuItem compilerOptionsMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem picOptionsMenuItem;
+		private System.Windows.Forms.ToolStripSeparator autoSeparator;
+		private System.Windows.Forms.ToolStripMenuItem autoDownloadMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem autoRunMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem programMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem compileMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem downloadMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem verifyMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem toolsMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem wizardMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem internetMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem consoleMenuItem;
+		private System.Windows.Forms.Timer serverTimer;
 		private System.Windows.Forms.ToolStripMenuItem windowMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem helpMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem aboutMenuItem;
@@ -60,6 +72,17 @@ namespace JellyBean
 		private System.Windows.Forms.ToolStripMenuItem deleteContextMenuItem;
 		private System.Windows.Forms.ToolStripSeparator contextSeparator2;
 		private System.Windows.Forms.ToolStripMenuItem selectAllContextMenuItem;
+
+		private Report report;
+		private Assembler assembler;
+		private ConsoleWindow console;
+		private Internet internet;
+		/// <summary>
+		/// The last compile's program, in words, and whether it compiled without errors.
+		/// </summary>
+		private ushort prog_addr;
+		private ushort prog_size;
+		private bool compiled;
 
 		[STAThread]
 		static void Main()
@@ -77,6 +100,12 @@ namespace JellyBean
 				this.WindowState = FormWindowState.Maximized;
 			syntaxHighlightingMenuItem.Checked = Preferences.SyntaxHighlighting;
 			showTipsMenuItem.Checked = Preferences.ShowTips;
+			autoDownloadMenuItem.Checked = Preferences.AutoDownload;
+			autoRunMenuItem.Checked = Preferences.AutoRun;
+			// The Internet dialog also creates the activity log that Server writes, so the
+			// server's timer starts only after it.
+			internet = new Internet(this);
+			serverTimer.Start();
 			update_history();
 			update_menus_toolstrip();
 		}
@@ -123,6 +152,18 @@ namespace JellyBean
 			this.optionsSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.compilerOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.picOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.autoSeparator = new System.Windows.Forms.ToolStripSeparator();
+			this.autoDownloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.autoRunMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.programMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.compileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.downloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.verifyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.wizardMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.internetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.consoleMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.serverTimer = new System.Windows.Forms.Timer(this.components);
 			this.windowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -147,6 +188,8 @@ namespace JellyBean
 			this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.fileMenuItem,
 			this.editMenuItem,
+			this.programMenuItem,
+			this.toolsMenuItem,
 			this.optionsMenuItem,
 			this.windowMenuItem,
 			this.helpMenuItem});
@@ -293,7 +336,10 @@ namespace JellyBean
 			this.showTipsMenuItem,
 			this.optionsSeparator,
 			this.compilerOptionsMenuItem,
-			this.picOptionsMenuItem});
+			this.picOptionsMenuItem,
+			this.autoSeparator,
+			this.autoDownloadMenuItem,
+			this.autoRunMenuItem});
 			this.optionsMenuItem.Name = "optionsMenuItem";
 			this.optionsMenuItem.Text = "&Options";
 			// 
@@ -330,6 +376,82 @@ namespace JellyBean
 			this.picOptionsMenuItem.Name = "picOptionsMenuItem";
 			this.picOptionsMenuItem.Text = "&PIC Options...";
 			this.picOptionsMenuItem.Click += new System.EventHandler(this.picOptionsMenuItem_Click);
+			// 
+			// autoSeparator
+			// 
+			this.autoSeparator.Name = "autoSeparator";
+			// 
+			// autoDownloadMenuItem
+			// 
+			this.autoDownloadMenuItem.Name = "autoDownloadMenuItem";
+			this.autoDownloadMenuItem.Text = "Auto &Download";
+			this.autoDownloadMenuItem.Click += new System.EventHandler(this.autoDownloadMenuItem_Click);
+			// 
+			// autoRunMenuItem
+			// 
+			this.autoRunMenuItem.Name = "autoRunMenuItem";
+			this.autoRunMenuItem.Text = "Auto &Run";
+			this.autoRunMenuItem.Click += new System.EventHandler(this.autoRunMenuItem_Click);
+			// 
+			// programMenuItem
+			// 
+			this.programMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.compileMenuItem,
+			this.downloadMenuItem,
+			this.verifyMenuItem});
+			this.programMenuItem.Name = "programMenuItem";
+			this.programMenuItem.Text = "&Program";
+			// 
+			// compileMenuItem
+			// 
+			this.compileMenuItem.Name = "compileMenuItem";
+			this.compileMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F5;
+			this.compileMenuItem.Text = "&Compile";
+			this.compileMenuItem.Click += new System.EventHandler(this.compileMenuItem_Click);
+			// 
+			// downloadMenuItem
+			// 
+			this.downloadMenuItem.Name = "downloadMenuItem";
+			this.downloadMenuItem.Text = "&Download";
+			this.downloadMenuItem.Click += new System.EventHandler(this.downloadMenuItem_Click);
+			// 
+			// verifyMenuItem
+			// 
+			this.verifyMenuItem.Name = "verifyMenuItem";
+			this.verifyMenuItem.Text = "&Verify";
+			this.verifyMenuItem.Click += new System.EventHandler(this.verifyMenuItem_Click);
+			// 
+			// toolsMenuItem
+			// 
+			this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.wizardMenuItem,
+			this.internetMenuItem,
+			this.consoleMenuItem});
+			this.toolsMenuItem.Name = "toolsMenuItem";
+			this.toolsMenuItem.Text = "&Tools";
+			// 
+			// wizardMenuItem
+			// 
+			this.wizardMenuItem.Name = "wizardMenuItem";
+			this.wizardMenuItem.Text = "&I/O Wizard...";
+			this.wizardMenuItem.Click += new System.EventHandler(this.wizardMenuItem_Click);
+			// 
+			// internetMenuItem
+			// 
+			this.internetMenuItem.Name = "internetMenuItem";
+			this.internetMenuItem.Text = "I&nternet Wizard...";
+			this.internetMenuItem.Click += new System.EventHandler(this.internetMenuItem_Click);
+			// 
+			// consoleMenuItem
+			// 
+			this.consoleMenuItem.Name = "consoleMenuItem";
+			this.consoleMenuItem.Text = "&Console";
+			this.consoleMenuItem.Click += new System.EventHandler(this.consoleMenuItem_Click);
+			// 
+			// serverTimer
+			// 
+			this.serverTimer.Interval = 1000;
+			this.serverTimer.Tick += new System.EventHandler(this.serverTimer_Tick);
 			// 
 			// windowMenuItem
 			// 
@@ -482,7 +604,8 @@ namespace JellyBean
 			bool editable = box != null && !box.ReadOnly;
 			bool selected = box != null && box.SelectionLength > 0;
 
-			saveMenuItem.Enabled = saveAsMenuItem.Enabled = this.ActiveMdiChild is BASIC;
+			saveMenuItem.Enabled = saveAsMenuItem.Enabled = compileMenuItem.Enabled = this.ActiveMdiChild is BASIC;
+			downloadMenuItem.Enabled = verifyMenuItem.Enabled = compiled;
 			undoMenuItem.Enabled = editable && box.CanUndo;
 			cutMenuItem.Enabled = editable && selected;
 			copyMenuItem.Enabled = selected;
@@ -507,6 +630,22 @@ namespace JellyBean
 		private void newMenuItem_Click(object sender, EventArgs e)
 		{
 			new BASIC(this).Show();
+		}
+
+		/// <summary>
+		/// Opens a new BASIC window holding the program that build writes, coloured when Syntax
+		/// Highlighting is on.
+		/// </summary>
+		private BASIC new_program(Action<RichTextBox> build)
+		{
+			BASIC basic = new BASIC(this);
+			basic.Show();
+			basic.colour_semaphore = false;
+			build(basic.richTextBox);
+			basic.colour_semaphore = true;
+			if (Preferences.SyntaxHighlighting)
+				basic.ColourAll();
+			return basic;
 		}
 
 		private void openMenuItem_Click(object sender, EventArgs e)
@@ -769,6 +908,139 @@ namespace JellyBean
 		private void picOptionsMenuItem_Click(object sender, EventArgs e)
 		{
 			new PicOptionsDialog().ShowDialog(this);
+		}
+
+		private void autoDownloadMenuItem_Click(object sender, EventArgs e)
+		{
+			Preferences.AutoDownload = autoDownloadMenuItem.Checked = !Preferences.AutoDownload;
+		}
+
+		private void autoRunMenuItem_Click(object sender, EventArgs e)
+		{
+			Preferences.AutoRun = autoRunMenuItem.Checked = !Preferences.AutoRun;
+		}
+
+		// Program menu --------------------------------------------------
+
+		private void compileMenuItem_Click(object sender, EventArgs e)
+		{
+			compile();
+		}
+
+		/// <summary>
+		/// Compiles the active BASIC window with the options in Preferences, shows the report and
+		/// the assembler listing, and returns the error count (-1 with no BASIC window active).
+		/// </summary>
+		public int compile()
+		{
+			BASIC basic = this.ActiveMdiChild as BASIC;
+			if (basic == null)
+				return -1;
+			string report_text, assembler_text;
+			int errors = Compiler.Compile(basic.richTextBox.Text, Preferences.EightBitVariables, Preferences.UnsignedVariables,
+				Preferences.DimVariables, Preferences.TimersInterrupts, out report_text, out assembler_text, out prog_addr, out prog_size);
+			last_compiled = basic.Text;
+			compiled = errors == 0;
+
+			if (Preferences.DisplayAssembler)
+			{
+				if (assembler == null || assembler.IsDisposed)
+					assembler = new Assembler(this);
+				assembler.richTextBox.Text = assembler_text;
+				assembler.Show();
+			}
+			else if (assembler != null)
+				assembler.Close();
+			if (report == null || report.IsDisposed)
+				report = new Report(this);
+			report.richTextBox.Text = report_text;
+			report.Show();
+			report.Activate();
+
+			show_message(compiled ? basic.Text + " compiled: " + prog_size + " words" : basic.Text + ": " + errors + " error(s)");
+			update_menus_toolstrip();
+			if (compiled && Preferences.AutoDownload)
+				program(Program.OP.DOWNLOAD);
+			return errors;
+		}
+
+		private void downloadMenuItem_Click(object sender, EventArgs e)
+		{
+			program(Program.OP.DOWNLOAD);
+		}
+
+		private void verifyMenuItem_Click(object sender, EventArgs e)
+		{
+			program(Program.OP.VERIFY);
+		}
+
+		/// <summary>
+		/// Downloads or verifies the compiled program on the board. The console and the Internet
+		/// server are held while the dialog talks to the board.
+		/// </summary>
+		public DialogResult program(Program.OP op)
+		{
+			string name = op == Program.OP.DOWNLOAD ? "Download" : "Verify";
+			DialogResult result = DialogResult.No;
+			if (DevicePort.Open())
+			{
+				bool console_paused = ConsoleWindow.paused;
+				bool server_paused = Internet.serverPaused;
+				ConsoleWindow.paused = Internet.serverPaused = true;
+				using (Program dialog = new Program(op, prog_addr, prog_size))
+					result = dialog.ShowDialog(this);
+				ConsoleWindow.paused = console_paused;
+				Internet.serverPaused = server_paused;
+			}
+			show_message(name + (result == DialogResult.OK ? " complete" : result == DialogResult.Cancel ? " cancelled" : " failed"));
+			return result;
+		}
+
+		// Tools menu ----------------------------------------------------
+
+		private void wizardMenuItem_Click(object sender, EventArgs e)
+		{
+			io_wizard(new Wizard());
+		}
+
+		/// <summary>
+		/// Shows the I/O Wizard; its Build writes the program into a new BASIC window.
+		/// </summary>
+		public BASIC io_wizard(Wizard wizard)
+		{
+			if (wizard.ShowDialog(this) != DialogResult.Yes)
+				return null;
+			BASIC basic = new_program(Wizard.build_all);
+			// build_all may switch on Timers and Interrupts.
+			Preferences.Save();
+			return basic;
+		}
+
+		private void internetMenuItem_Click(object sender, EventArgs e)
+		{
+			DialogResult result = internet.ShowDialog(this);
+			if (result == DialogResult.OK || result == DialogResult.Yes)
+				Preferences.Save();
+			if (result == DialogResult.Yes)
+				new_program(Internet.build_all);
+		}
+
+		private void consoleMenuItem_Click(object sender, EventArgs e)
+		{
+			if (console == null || console.IsDisposed)
+			{
+				console = new ConsoleWindow(this);
+				console.Show();
+			}
+			else
+				console.Activate();
+			ConsoleWindow.open = true;
+			Internet.serverPaused = true;
+		}
+
+		private void serverTimer_Tick(object sender, EventArgs e)
+		{
+			Internet.Server();
 		}
 
 		// Help menu -----------------------------------------------------
