@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -40,6 +41,33 @@ namespace JellyBean.Tests
 		public static void Run(Action f)
 		{
 			Form.Invoke(f);
+		}
+
+		/// <summary>
+		/// Runs start on the UI thread, where it may show modal dialogs. Meanwhile each message box
+		/// titled title is closed; the text of the first (Mono's field) is returned in message.
+		/// </summary>
+		public static T Modal<T>(Func<T> start, string title, out string message)
+		{
+			message = null;
+			IAsyncResult shown = Form.BeginInvoke(start);
+			for (int i = 0; i < 300 && !shown.IsCompleted; i++)
+			{
+				Thread.Sleep(100);
+				string text = Run(() =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Text == title);
+					if (box == null)
+						return null;
+					FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					box.Close();
+					return field == null ? "" : (string)field.GetValue(box);
+				});
+				message = message ?? text;
+			}
+			if (!shown.IsCompleted)
+				throw new TimeoutException("the dialog did not end");
+			return (T)Form.EndInvoke(shown);
 		}
 
 		/// <summary>
