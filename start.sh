@@ -3,7 +3,7 @@
 # tty shim preloaded, on the X display, or under Xvfb when there is none (see README.md).
 set -u
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=${LANG:-C.UTF-8}
 dotnet build src -nologo -v q || exit 1
 bash stubs/board.sh || exit 1
 BIN=$PWD/src/bin/Debug/net48

@@ -3,7 +3,7 @@
 # /dev/ttyUSB0 and the tty shim preloaded (see README.md).
 set -uo pipefail
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=${LANG:-C.UTF-8}
 dotnet build tests/JellyBean.Tests -nologo -v q || exit 1
 bash stubs/board.sh || exit 1
 LD_PRELOAD=$PWD/src/bin/Debug/net48/libttyshim.so xvfb-run -a -s "-screen 0 1280x1024x24" \

@@ -543,13 +543,12 @@ namespace JellyBean
                     int start_index = richTextBox.SelectionStart;
                     richTextBox.Select(line, end - line);
                     this.colour_semaphore = false;
-                    RichTextBox temp = new RichTextBox();
-                    temp.Font = this.font;
-                    temp.Rtf = this.ColourLine(richTextBox.SelectedText);
-                    temp.Select(0, temp.TextLength);
-                    temp.SelectionFont = this.font;
-                    temp.SelectionTabs = this.tabs;
-                    richTextBox.SelectedRtf = temp.Rtf;
+                    // The line goes in directly: Mono's RichTextBox ends the RTF it writes with a
+                    // \par, so a round trip through another box would add a line.
+                    richTextBox.SelectedRtf = this.ColourLine(richTextBox.SelectedText);
+                    richTextBox.Select(line, end - line);
+                    richTextBox.SelectionFont = this.font;
+                    richTextBox.SelectionTabs = this.tabs;
                     this.colour_semaphore = true;
                     richTextBox.SelectionLength = 0;
                     // The caret is put back where it was, because the Select call above moved it.
