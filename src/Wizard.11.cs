@@ -215,9 +215,8 @@ namespace JellyBean {
     /// </summary>
     private void buildButton_Click(object sender, System.EventArgs e) {
       this.set_all();
-      // Yes closes the modal form and starts the build. Each failed check resets this to None,
-      // which keeps the form open on the tab that needs fixing.
-      this.DialogResult = System.Windows.Forms.DialogResult.Yes;
+      // Yes closes the modal form and starts the build, so it is set only once every check has
+      // passed; a failed check leaves the form open on the tab that needs fixing.
       // Checks run in a fixed order (motors, LCD, interrupts, clash). Only the first failure is
       // reported.
       if (bridgeMode == 0) {
@@ -261,8 +260,10 @@ namespace JellyBean {
           return;
         } else if (res == System.Windows.Forms.DialogResult.Cancel) {
           this.DialogResult = System.Windows.Forms.DialogResult.None;
+          return;
         }
       }
+      this.DialogResult = System.Windows.Forms.DialogResult.Yes;
     }
     /// <summary>
     /// Reset comes before the refresh so the pages show the restored defaults.

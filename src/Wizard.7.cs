@@ -569,7 +569,6 @@ namespace JellyBean
             // 
             // buildButton
             // 
-            this.buildButton.DialogResult = System.Windows.Forms.DialogResult.Yes;
             this.buildButton.Location = new System.Drawing.Point(650, 540);
             this.buildButton.Name = "buildButton";
             this.buildButton.Size = new System.Drawing.Size(75, 23);
