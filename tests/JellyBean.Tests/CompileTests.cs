@@ -1,0 +1,124 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JellyBean;
+using Xunit;
+
+namespace JellyBean.Tests
+{
+	/// <summary>
+	/// Program > Compile through the main window: the Compilation Results and Assembler windows,
+	/// the status bar, and the jump from a result line to its source line (J5, J6).
+	/// </summary>
+	[Collection("ui")]
+	public class CompileTests : IDisposable
+	{
+		private const string Bad = "A = 1\nPRINT \"oops\n' x\nB = \"a\" \"b\nC";
+		private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+		private static readonly FieldInfo[] settings = typeof(Preferences).GetFields(BindingFlags.Public | BindingFlags.Static);
+		// Every setting as it was before the test, put back after it.
+		private readonly object[] saved = settings.Select(f => f.GetValue(null)).ToArray();
+
+		public void Dispose()
+		{
+			for (int i = 0; i < settings.Length; i++)
+				settings[i].SetValue(null, saved[i]);
+		}
+
+		private static T field<T>(string name)
+		{
+			return (T)typeof(Form1).GetField(name, Private).GetValue(Ui.Form);
+		}
+
+		private static Form[] shown<T>()
+		{
+			return Ui.Form.MdiChildren.Where(f => f is T && f.Visible && !f.IsDisposed).ToArray();
+		}
+
+		/// <summary>Compiles text in a new BASIC window (or basic), on the UI thread, expecting errors.</summary>
+		private static BASIC compile(string text, bool asm, int errors, BASIC basic = null)
+		{
+			Preferences.DisplayAssembler = asm;
+			Preferences.AutoDownload = false;
+			basic = basic ?? new BASIC(Ui.Form);
+			basic.Show();
+			basic.Activate();
+			basic.richTextBox.Text = text;
+			basic.richTextBox.Modified = false;
+			Assert.Equal(errors, Ui.Form.compile());
+			Assert.Equal(basic.Text, Ui.Form.last_compiled);
+			return basic;
+		}
+
+		[Fact]
+		public void GoodProgramGivesReportAndAssembler()
+		{
+			Ui.Run(() =>
+			{
+				Preferences.EightBitVariables = Preferences.DimVariables = true;
+				Preferences.UnsignedVariables = Preferences.TimersInterrupts = false;
+				BASIC basic = compile("A = 1\n' note\nPRINT \"hi\" ' x", true, 0);
+				Report report = (Report)Assert.Single(shown<Report>());
+				Assert.Equal(new[] { "Variables: 8-bit", "Variables: signed", "DIM: required", "Timers and interrupts: off", "Program size: 15 words" },
+					report.richTextBox.Lines.Where(l => l != "").ToArray());
+				Assembler assembler = (Assembler)Assert.Single(shown<Assembler>());
+				Assert.Equal(new[] { "; line 1", "0800\tDT\t\"A = 1\"", "; line 3", "0805\tDT\t\"PRINT \"hi\"\"" },
+					assembler.richTextBox.Lines.Where(l => l != "").ToArray());
+				Assert.Contains(basic.Text + " compiled: 15 words", field<ToolStripStatusLabel>("statusLabel").Text);
+
+				// Display Assembler off: the same report window with the new text, no Assembler window.
+				BASIC other = compile("B", false, 0);
+				Assert.Same(report, Assert.Single(shown<Report>()));
+				Assert.Contains("Program size: 1 words", report.richTextBox.Text);
+				Assert.DoesNotContain("15 words", report.richTextBox.Text);
+				Assert.Empty(shown<Assembler>());
+				basic.Close();
+				other.Close();
+			});
+		}
+
+		[Fact]
+		public void UnterminatedStringIsReportedAndBlocksDownload()
+		{
+			Ui.Run(() =>
+			{
+				BASIC basic = compile("A", false, 0);
+				Assert.True(field<ToolStripMenuItem>("downloadMenuItem").Enabled);
+				compile(Bad, false, 2, basic);
+				Report report = (Report)Assert.Single(shown<Report>());
+				Assert.Contains("line 2: unterminated string *** (#1)", report.richTextBox.Lines);
+				Assert.Contains("line 4: unterminated string *** (#1)", report.richTextBox.Lines);
+				Assert.False(field<ToolStripMenuItem>("downloadMenuItem").Enabled);
+				Assert.Contains(basic.Text + ": 2 error", field<ToolStripStatusLabel>("statusLabel").Text);
+				basic.Close();
+			});
+		}
+
+		[Fact]
+		public void DoubleClickOnResultLineJumpsToSourceLine()
+		{
+			BASIC basic = Ui.Run(() => compile(Bad, false, 2));
+			Report report = Ui.Run(() => (Report)Assert.Single(shown<Report>()));
+			Ui.Settle();
+			// The caret away from line 4; the pointer over the result line for line 4.
+			Ui.Run(() =>
+			{
+				basic.richTextBox.SelectionStart = Bad.Length;
+				RichTextBox box = report.richTextBox;
+				int line = Array.IndexOf(box.Lines, "line 4: unterminated string *** (#1)");
+				Point at = box.GetPositionFromCharIndex(box.GetFirstCharIndexFromLine(line) + 3);
+				Cursor.Position = box.PointToScreen(new Point(at.X + 2, at.Y + box.Font.Height / 2));
+			});
+			Ui.Settle();
+			Ui.Run(() =>
+			{
+				typeof(Report).GetMethod("richTextBox_DoubleClick", Private).Invoke(report, new object[] { report.richTextBox, EventArgs.Empty });
+				Assert.Equal(Bad.IndexOf("B = "), basic.richTextBox.SelectionStart);
+				Assert.Equal("unterminated string", field<ToolStripStatusLabel>("statusLabel").Text);
+				basic.Close();
+			});
+		}
+	}
+}
