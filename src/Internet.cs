@@ -155,6 +155,12 @@ namespace JellyBean
 				this.emailCommandLinkedUpDown.Size = new System.Drawing.Size(500, 20);
 				this.emailCommandLinkedUpDown.TabIndex = 17;
 				
+				// InitializeComponent scaled the designed controls to the font in use; these were
+				// added after it, so they get the same scale.
+				SizeF scale = new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F);
+				foreach (Control control in new Control[] { expressionUpDown, resultUpDown, emailToUpDown, emailSubjectUpDown, emailBodyUpDown, emailCommandUpDown })
+					control.Scale(scale);
+				
 				// Shared
 				init_all();
 				

@@ -1,6 +1,7 @@
 // Stand-in for the USB robotics board: speaks the board protocol of DESIGN.md on standard input
 // and output (raw bytes), behind a pseudo-terminal made by socat. Logs each action on stderr.
 using System;
+using System.Text;
 using System.Collections.Generic;
 using System.IO;
 
@@ -23,6 +24,7 @@ namespace JellyBean.Stubs
         {
             bool command = false;
             int c;
+            StringBuilder line = new StringBuilder();
 
             input = Console.OpenStandardInput();
             output = Console.OpenStandardOutput();
@@ -41,7 +43,15 @@ namespace JellyBean.Stubs
                 else if (command)
                     command = Command((byte)c);
                 else
+                {
                     Send((byte)c); // the user program echoes every other byte
+                    line.Append((char)c);
+                    if (c == '\n')
+                    {
+                        Log("USER " + line.ToString().TrimEnd('\r', '\n'));
+                        line.Length = 0;
+                    }
+                }
             }
 
             Log("end of input");
