@@ -17,19 +17,17 @@ namespace JellyBean.Tests
 	{
 		private const string Bad = "A = 1\nPRINT \"oops\n' x\nB = \"a\" \"b\nC";
 		private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-		private static readonly FieldInfo[] settings = typeof(Preferences).GetFields(BindingFlags.Public | BindingFlags.Static);
 		// Every setting as it was before the test, put back after it.
-		private readonly object[] saved = settings.Select(f => f.GetValue(null)).ToArray();
+		private readonly Action restore = Ui.SavePreferences();
 
 		public void Dispose()
 		{
-			for (int i = 0; i < settings.Length; i++)
-				settings[i].SetValue(null, saved[i]);
+			restore();
 		}
 
 		private static T field<T>(string name)
 		{
-			return (T)typeof(Form1).GetField(name, Private).GetValue(Ui.Form);
+			return Ui.Field<T>(Ui.Form, name);
 		}
 
 		private static Form[] shown<T>()

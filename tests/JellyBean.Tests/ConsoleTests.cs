@@ -13,12 +13,6 @@ namespace JellyBean.Tests
 	[Collection("ui")]
 	public unsafe class ConsoleTests
 	{
-		private static T field<T>(object o, string name)
-		{
-			Type type = o as Type ?? o.GetType();
-			return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(o is Type ? null : o);
-		}
-
 		private static void wait(Func<bool> done)
 		{
 			for (int i = 0; i < 50 && !done(); i++)
@@ -53,7 +47,7 @@ namespace JellyBean.Tests
 				user_mode();
 				Ui.Run(() => DevicePort.Close());
 				Preferences.LocalEcho = true;
-				ToolStripMenuItem menu = field<ToolStripMenuItem>(Ui.Form, "consoleMenuItem");
+				ToolStripMenuItem menu = Ui.Field<ToolStripMenuItem>(Ui.Form, "consoleMenuItem");
 				BASIC basic = null;
 				// A second click brings the one console back in front of a later window.
 				ConsoleWindow console = Ui.Run(() =>
@@ -65,7 +59,7 @@ namespace JellyBean.Tests
 				});
 				try
 				{
-					RichTextBox box = field<RichTextBox>(console, "richTextBox");
+					RichTextBox box = Ui.Field<RichTextBox>(console, "richTextBox");
 					Assert.Same(console, Ui.Run(() => Ui.Form.ActiveMdiChild));
 					Assert.True(ConsoleWindow.open && Internet.serverPaused);
 					Assert.True(Ui.Run(() => box.Focus() && box.Focused));
@@ -76,7 +70,7 @@ namespace JellyBean.Tests
 
 					// Without local echo nothing typed shows and Return goes out as one LF; the echo is
 					// read here, before a tick of the console's timer can take it.
-					Ui.Run(() => field<ToolStripButton>(console, "clearToolStripButton").PerformClick());
+					Ui.Run(() => Ui.Field<ToolStripButton>(console, "clearToolStripButton").PerformClick());
 					Preferences.LocalEcho = false;
 					Assert.Equal("x\n", Ui.Run(() =>
 					{
@@ -129,7 +123,7 @@ namespace JellyBean.Tests
 			Board.with_board(false, () =>
 			{
 				Assert.True(!DevicePort.IsOpen() && DevicePort.Open(false) && DevicePort.IsOpen());
-				SerialPort port = field<SerialPort>(typeof(DevicePort), "serialPort");
+				SerialPort port = Ui.Field<SerialPort>(typeof(DevicePort), "serialPort");
 				Assert.Equal(new object[] { "/dev/ttyUSB0", 9600, Parity.None, 8, StopBits.One }, new object[] { port.PortName, port.BaudRate, port.Parity, port.DataBits, port.StopBits });
 
 				// On Mono the poll thread calls the registered callback while bytes are waiting.
@@ -142,7 +136,7 @@ namespace JellyBean.Tests
 				Assert.NotEqual(0, calls);
 				// A second Open keeps the open port and what is waiting on it.
 				Assert.True(DevicePort.Open(false));
-				Assert.Same(port, field<SerialPort>(typeof(DevicePort), "serialPort"));
+				Assert.Same(port, Ui.Field<SerialPort>(typeof(DevicePort), "serialPort"));
 				Assert.True(port.IsOpen);
 				Assert.Equal(new[] { 'o', 'k' }, new[] { (char)DevicePort.Read(true), (char)DevicePort.Read(true) });
 			});

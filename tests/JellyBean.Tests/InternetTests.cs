@@ -94,8 +94,7 @@ namespace JellyBean.Tests
 		/// </summary>
 		private static void kept(bool board, Action test)
 		{
-			FieldInfo[] fields = typeof(Preferences).GetFields(BindingFlags.Public | BindingFlags.Static);
-			object[] values = fields.Select(f => f.GetValue(null)).ToArray();
+			Action restore = Ui.SavePreferences();
 			bool paused = Internet.serverPaused;
 			lock (mails)
 				mails.Clear();
@@ -114,8 +113,7 @@ namespace JellyBean.Tests
 			{
 				Ui.Run(() =>
 				{
-					for (int i = 0; i < fields.Length; i++)
-						fields[i].SetValue(null, values[i]);
+					restore();
 					Internet.serverPaused = paused;
 				});
 			}
@@ -123,7 +121,7 @@ namespace JellyBean.Tests
 
 		private static string log()
 		{
-			return Ui.Run(() => typeof(Internet).GetField("activityLog", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null).ToString());
+			return Ui.Run(() => Ui.Field<StringBuilder>(typeof(Internet), "activityLog").ToString());
 		}
 
 		// Calls Internet.Server on the UI thread, as the timer does, until done or calls run out.
@@ -214,7 +212,7 @@ namespace JellyBean.Tests
 
 		private static T control<T>(Internet dialog, string name)
 		{
-			return (T)typeof(Internet).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+			return Ui.Field<T>(dialog, name);
 		}
 
 		[Fact]

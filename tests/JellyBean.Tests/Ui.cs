@@ -44,6 +44,30 @@ namespace JellyBean.Tests
 		}
 
 		/// <summary>
+		/// The value of the private field name of o, or the static one of the type o when o is a
+		/// Type.
+		/// </summary>
+		public static T Field<T>(object o, string name)
+		{
+			Type type = o as Type ?? o.GetType();
+			return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(o is Type ? null : o);
+		}
+
+		/// <summary>
+		/// Takes every Preferences field as it is now; the returned action puts them back.
+		/// </summary>
+		public static Action SavePreferences()
+		{
+			FieldInfo[] fields = typeof(Preferences).GetFields(BindingFlags.Public | BindingFlags.Static);
+			object[] values = fields.Select(f => f.GetValue(null)).ToArray();
+			return () =>
+			{
+				for (int i = 0; i < fields.Length; i++)
+					fields[i].SetValue(null, values[i]);
+			};
+		}
+
+		/// <summary>
 		/// Runs start on the UI thread, where it may show modal dialogs. Meanwhile each message box
 		/// titled title is closed; the text of the first (Mono's field) is returned in message.
 		/// </summary>

@@ -16,7 +16,7 @@ namespace JellyBean.Tests
 	{
 		private static T control<T>(Wizard wizard, string name)
 		{
-			return (T)typeof(Wizard).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
+			return Ui.Field<T>(wizard, name);
 		}
 
 		/// <summary>
@@ -40,7 +40,7 @@ namespace JellyBean.Tests
 
 		private static bool[] clash()
 		{
-			return (bool[])typeof(Wizard).GetField("clash", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			return Ui.Field<bool[]>(typeof(Wizard), "clash");
 		}
 
 		private static int basic_windows()
