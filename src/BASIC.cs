@@ -216,6 +216,7 @@ namespace JellyBean
 			// Past the last line, GetFirstCharIndexFromLine returns -1 or repeats the start of
 			// line2, so the range runs to the end of the text instead.
 			if (p2 < 0 || p2 == this.richTextBox.GetFirstCharIndexFromLine(line2)) p2 = this.richTextBox.TextLength;
+			// Otherwise line2's newline stays out of the range, as in richTextBox_TextChanged.
 			else p2--;
 
 			// An empty range is left alone so that empty text isn't replaced.
