@@ -633,15 +633,14 @@ namespace JellyBean
 		}
 
 		/// <summary>
-		/// Opens a new BASIC window holding the program that build writes, coloured when Syntax
-		/// Highlighting is on.
+		/// Shows the BASIC window holding the text that write puts in its box, coloured when
+		/// Syntax Highlighting is on.
 		/// </summary>
-		private BASIC new_program(Action<RichTextBox> build)
+		private BASIC new_program(BASIC basic, Action<RichTextBox> write)
 		{
-			BASIC basic = new BASIC(this);
 			basic.Show();
 			basic.colour_semaphore = false;
-			build(basic.richTextBox);
+			write(basic.richTextBox);
 			basic.colour_semaphore = true;
 			if (Preferences.SyntaxHighlighting)
 				basic.ColourAll();
@@ -670,14 +669,8 @@ namespace JellyBean
 				MessageBox.Show("The file " + file + " no longer exists.", "Open File", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return null;
 			}
-			BASIC basic = new BASIC(this, Path.GetFileName(file));
+			BASIC basic = new_program(new BASIC(this, Path.GetFileName(file)), box => box.Text = File.ReadAllText(file));
 			basic.filename = file;
-			basic.Show();
-			basic.colour_semaphore = false;
-			basic.richTextBox.Text = File.ReadAllText(file);
-			basic.colour_semaphore = true;
-			if (Preferences.SyntaxHighlighting)
-				basic.ColourAll();
 			basic.richTextBox.Modified = false;
 			basic.richTextBox.ClearUndo();
 			Preferences.AddHistory(file);
@@ -1010,7 +1003,7 @@ namespace JellyBean
 		{
 			if (wizard.ShowDialog(this) != DialogResult.Yes)
 				return null;
-			BASIC basic = new_program(Wizard.build_all);
+			BASIC basic = new_program(new BASIC(this), Wizard.build_all);
 			// build_all may switch on Timers and Interrupts.
 			Preferences.Save();
 			return basic;
@@ -1022,7 +1015,7 @@ namespace JellyBean
 			if (result == DialogResult.OK || result == DialogResult.Yes)
 				Preferences.Save();
 			if (result == DialogResult.Yes)
-				new_program(Internet.build_all);
+				new_program(new BASIC(this), Internet.build_all);
 		}
 
 		private void consoleMenuItem_Click(object sender, EventArgs e)
