@@ -163,13 +163,15 @@ namespace JellyBean
 			this.colour_semaphore = false;
 			RichTextBox temp = new RichTextBox();
 			// The plain text is kept before Clear so it can be put back with the current font and
-			// tabs, in black only.
+			// tabs, in black only. So is the changed state, which Clear resets on Mono.
 			temp.Text = this.richTextBox.Text;
+			bool modified = this.richTextBox.Modified;
 			this.richTextBox.Clear();
 			this.InitialiseFontTabs();
 			Color clr = Color.Black;
 			this.richTextBox.SelectionColor = clr;
 			this.richTextBox.AppendText(temp.Text);
+			this.richTextBox.Modified = modified;
 			this.colour_semaphore = true;
 			this.richTextBox.SelectionLength = 0;
 			this.richTextBox.SelectionStart = start_index;

@@ -865,7 +865,12 @@ namespace JellyBean
 			foreach (Form child in this.MdiChildren)
 			{
 				if (child is BASIC)
+				{
+					// On Mono a new font repaints all the text in one colour.
 					((BASIC)child).InitialiseFontTabs();
+					if (Preferences.SyntaxHighlighting)
+						((BASIC)child).ColourAll();
+				}
 				else if (child is Assembler)
 					((Assembler)child).InitialiseFontTabs();
 				else if (child is Report)

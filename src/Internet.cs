@@ -24,6 +24,8 @@ namespace JellyBean
 		private static System.Net.Mail.MailMessage message;
 		private IContainer components;
 		public static bool serverPaused = false;
+		// Set by a failed check in set_all: OK and Build then leave the dialog open.
+		private bool keepOpen = false;
 		private TabControl internetTabControl;
 		private TabPage webTabPage;
 		private WebBrowser webBrowser;
@@ -689,7 +691,6 @@ namespace JellyBean
 			// 
 			// buildButton
 			// 
-			this.buildButton.DialogResult = System.Windows.Forms.DialogResult.Yes;
 			this.buildButton.Location = new System.Drawing.Point(650, 540);
 			this.buildButton.Name = "buildButton";
 			this.buildButton.Size = new System.Drawing.Size(75, 23);
@@ -710,7 +711,6 @@ namespace JellyBean
 			// 
 			// okButton
 			// 
-			this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.okButton.Location = new System.Drawing.Point(368, 540);
 			this.okButton.Name = "okButton";
 			this.okButton.Size = new System.Drawing.Size(75, 23);
@@ -1298,6 +1298,7 @@ namespace JellyBean
 		
 		private void set_all()
 		{
+			keepOpen = false;
 			set_web();
 			set_email();
 		}
@@ -1435,6 +1436,7 @@ namespace JellyBean
 					// Keeps the dialog open so the user can fix the address. The preferences
 					// assigned above and below are still stored.
 					DialogResult = DialogResult.None;
+					keepOpen = true;
 				}
 				else if (Convert.ToBoolean(Preferences.EmailLimit) == false)
 				{
@@ -2066,13 +2068,18 @@ namespace JellyBean
 		private void okButton_Click(object sender, System.EventArgs e)
 		{
 			set_all();
+			// Mono closes a modal form as soon as DialogResult is set, so it is set only once
+			// set_all has not asked to keep the dialog open.
+			if (!keepOpen)
+				DialogResult = DialogResult.OK;
 		}
 		
 		private void buildButton_Click(object sender, System.EventArgs e)
 		{
 			set_all();
 			// Build also stores settings. DialogResult Yes tells the caller to generate code.
-			DialogResult = DialogResult.Yes;
+			if (!keepOpen)
+				DialogResult = DialogResult.Yes;
 		}
 	}
 }

@@ -64,5 +64,48 @@ namespace JellyBean.Tests
 			Assert.Contains("\\cf2 ' note", rtf);
 			Assert.Contains("\\par\n\\cf0 x", rtf);
 		}
+
+		[Fact]
+		public void HighlightingOffAndOnKeepsWhetherTheTextChanged()
+		{
+			ToolStripMenuItem highlighting = Ui.Field<ToolStripMenuItem>(Ui.Form, "syntaxHighlightingMenuItem");
+			Ui.Run(() =>
+			{
+				BASIC changed = new BASIC(Ui.Form), saved = new BASIC(Ui.Form);
+				foreach (BASIC basic in new[] { changed, saved })
+				{
+					basic.Show();
+					basic.richTextBox.Text = "LET count = 5";
+					basic.richTextBox.Modified = basic == changed;
+				}
+				for (int i = 0; i < 2; i++)
+				{
+					highlighting.PerformClick();
+					Assert.True(changed.richTextBox.Modified, "a changed window lost its changed state");
+					Assert.False(saved.richTextBox.Modified, "a saved window became changed");
+				}
+				changed.richTextBox.Modified = false;
+				changed.Close();
+				saved.Close();
+			});
+		}
+
+		[Fact]
+		public void FontChangeKeepsTheColours()
+		{
+			Ui.Run(() =>
+			{
+				Preferences.SyntaxHighlighting = true;
+				BASIC basic = new BASIC(Ui.Form);
+				basic.Show();
+				basic.richTextBox.Text = "PRINT USB \"hi\"";
+				basic.ColourAll();
+				Ui.Form.apply_font();
+				Assert.Equal(Color.Blue.ToArgb(), color_at(basic, 0));
+				Assert.Equal(Color.Red.ToArgb(), color_at(basic, 10));
+				basic.richTextBox.Modified = false;
+				basic.Close();
+			});
+		}
 	}
 }

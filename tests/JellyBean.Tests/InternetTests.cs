@@ -243,5 +243,98 @@ namespace JellyBean.Tests
 				});
 			});
 		}
+
+		/// <summary>
+		/// Runs the Internet Wizard as its menu item does: once it shows, fill sets its controls
+		/// and button is pressed. Half a second later, if the dialog is still shown, openTab is its
+		/// tab and Cancel closes it; only then does this return. message is the first "Email"
+		/// message box's text.
+		/// </summary>
+		private static void wizard(Action<Internet> fill, string button, out string message, out string openTab)
+		{
+			Internet dialog = Ui.Field<Internet>(Ui.Form, "internet");
+			string tab = null;
+			ManualResetEvent looked = new ManualResetEvent(false);
+			Ui.Modal(() =>
+			{
+				System.Windows.Forms.Timer shown = new System.Windows.Forms.Timer { Interval = 100 };
+				shown.Tick += (s, e) =>
+				{
+					if (!dialog.Visible)
+						return;
+					shown.Dispose();
+					fill(dialog);
+					control<Button>(dialog, button).PerformClick();
+					System.Windows.Forms.Timer later = new System.Windows.Forms.Timer { Interval = 500 };
+					later.Tick += (t, a) =>
+					{
+						later.Dispose();
+						if (dialog.Visible)
+						{
+							tab = control<TabControl>(dialog, "internetTabControl").SelectedTab.Name;
+							control<Button>(dialog, "cancelButton").PerformClick();
+						}
+						looked.Set();
+					};
+					later.Start();
+				};
+				shown.Start();
+				Ui.Field<ToolStripMenuItem>(Ui.Form, "internetMenuItem").PerformClick();
+				return 0;
+			}, "Email", out message);
+			looked.WaitOne();
+			openTab = tab;
+		}
+
+		[Fact]
+		public void HostWithoutFromKeepsTheDialogOpenOnTheEmailTab()
+		{
+			kept(false, () =>
+			{
+				string message, tab;
+				wizard(dialog =>
+				{
+					control<TabControl>(dialog, "internetTabControl").SelectedIndex = 0;
+					control<TextBox>(dialog, "pollTextBox").Text = "10";
+					control<TextBox>(dialog, "emailHostTextBox").Text = "127.0.0.1";
+					control<TextBox>(dialog, "emailFromTextBox").Text = "";
+				}, "okButton", out message, out tab);
+				Assert.Equal("You must specify a From address.", message);
+				Assert.Equal("emailTabPage", tab);
+			});
+		}
+
+		[Fact]
+		public void BuildWritesTheTemplateIntoANewBasicWindow()
+		{
+			kept(false, () =>
+			{
+				BASIC before = Ui.Run(() => Ui.Form.ActiveMdiChild as BASIC);
+				string message, tab;
+				wizard(dialog =>
+				{
+					control<TextBox>(dialog, "urlTextBox").Text = url;
+					control<TextBox>(dialog, "pollTextBox").Text = "10";
+					control<TextBox>(dialog, "emailHostTextBox").Text = "";
+				}, "buildButton", out message, out tab);
+				Assert.Null(message);
+				Assert.Null(tab);
+				string text = Ui.Run(() =>
+				{
+					BASIC basic = Ui.Form.ActiveMdiChild as BASIC;
+					Assert.NotNull(basic);
+					Assert.NotSame(before, basic);
+					string result = basic.richTextBox.Text;
+					basic.richTextBox.Modified = false;
+					basic.Close();
+					return result;
+				});
+				Assert.StartsWith("'****", text);
+				Assert.Contains("Internet Wizard", text);
+				Assert.Contains("\nrx_usb_decimal:\n", text);
+				Assert.EndsWith("\tEND\n", text);
+				Assert.Equal(url, Preferences.WebScrapingURL);
+			});
+		}
 	}
 }
