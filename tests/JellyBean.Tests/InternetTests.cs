@@ -245,45 +245,21 @@ namespace JellyBean.Tests
 		}
 
 		/// <summary>
-		/// Runs the Internet Wizard as its menu item does: once it shows, fill sets its controls
-		/// and button is pressed. Half a second later, if the dialog is still shown, openTab is its
-		/// tab and Cancel closes it; only then does this return. message is the first "Email"
-		/// message box's text.
+		/// Runs the Internet Wizard as its menu item does, with the controls that fill sets, and
+		/// presses button once it shows. If the dialog stays open, openTab is its tab and Cancel
+		/// closes it. message is the first "Email" message box's text.
 		/// </summary>
 		private static void wizard(Action<Internet> fill, string button, out string message, out string openTab)
 		{
 			Internet dialog = Ui.Field<Internet>(Ui.Form, "internet");
-			string tab = null;
-			ManualResetEvent looked = new ManualResetEvent(false);
-			Ui.Modal(() =>
+			bool open;
+			Ui.Run(() => fill(dialog));
+			Ui.Press(dialog, button, () =>
 			{
-				System.Windows.Forms.Timer shown = new System.Windows.Forms.Timer { Interval = 100 };
-				shown.Tick += (s, e) =>
-				{
-					if (!dialog.Visible)
-						return;
-					shown.Dispose();
-					fill(dialog);
-					control<Button>(dialog, button).PerformClick();
-					System.Windows.Forms.Timer later = new System.Windows.Forms.Timer { Interval = 500 };
-					later.Tick += (t, a) =>
-					{
-						later.Dispose();
-						if (dialog.Visible)
-						{
-							tab = control<TabControl>(dialog, "internetTabControl").SelectedTab.Name;
-							control<Button>(dialog, "cancelButton").PerformClick();
-						}
-						looked.Set();
-					};
-					later.Start();
-				};
-				shown.Start();
 				Ui.Field<ToolStripMenuItem>(Ui.Form, "internetMenuItem").PerformClick();
 				return 0;
-			}, "Email", out message);
-			looked.WaitOne();
-			openTab = tab;
+			}, "Email", out message, out open);
+			openTab = open ? Ui.Run(() => control<TabControl>(dialog, "internetTabControl").SelectedTab.Name) : null;
 		}
 
 		[Fact]

@@ -95,6 +95,43 @@ namespace JellyBean.Tests
 		}
 
 		/// <summary>
+		/// Runs start as Modal does, where it shows dialog modally. Once dialog shows, its button
+		/// (a field name) is pressed; half a second later, if the dialog is still shown, stayedOpen
+		/// is true and its cancelButton closes it. Returns only after that look.
+		/// </summary>
+		public static T Press<T>(Form dialog, string button, Func<T> start, string title, out string message, out bool stayedOpen)
+		{
+			bool open = false;
+			ManualResetEvent looked = new ManualResetEvent(false);
+			T result = Modal(() =>
+			{
+				System.Windows.Forms.Timer shown = new System.Windows.Forms.Timer { Interval = 100 };
+				shown.Tick += (s, e) =>
+				{
+					if (!dialog.Visible)
+						return;
+					shown.Dispose();
+					Field<Button>(dialog, button).PerformClick();
+					System.Windows.Forms.Timer later = new System.Windows.Forms.Timer { Interval = 500 };
+					later.Tick += (t, a) =>
+					{
+						later.Dispose();
+						open = dialog.Visible;
+						if (open)
+							Field<Button>(dialog, "cancelButton").PerformClick();
+						looked.Set();
+					};
+					later.Start();
+				};
+				shown.Start();
+				return start();
+			}, title, out message);
+			looked.WaitOne();
+			stayedOpen = open;
+			return result;
+		}
+
+		/// <summary>
 		/// Lets the UI thread handle what is queued, as the message loop would between events.
 		/// </summary>
 		public static void Settle(int ms = 200)

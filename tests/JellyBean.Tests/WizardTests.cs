@@ -55,23 +55,7 @@ namespace JellyBean.Tests
 		/// </summary>
 		private static BASIC build(Wizard wizard, out string message, out bool stayedOpen)
 		{
-			bool open = false;
-			Ui.Run(() => wizard.Shown += (s, e) => wizard.BeginInvoke((Action)(() =>
-			{
-				control<Button>(wizard, "buildButton").PerformClick();
-				Timer later = new Timer { Interval = 500 };
-				later.Tick += (t, a) =>
-				{
-					later.Dispose();
-					open = wizard.Visible;
-					if (open)
-						control<Button>(wizard, "cancelButton").PerformClick();
-				};
-				later.Start();
-			})));
-			BASIC basic = Ui.Modal(() => Ui.Form.io_wizard(wizard), "I/O Wizard", out message);
-			stayedOpen = open;
-			return basic;
+			return Ui.Press(wizard, "buildButton", () => Ui.Form.io_wizard(wizard), "I/O Wizard", out message, out stayedOpen);
 		}
 
 		[Fact]
