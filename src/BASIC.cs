@@ -141,6 +141,7 @@ namespace JellyBean
 			temp.SelectionFont = this.font;
 			temp.SelectionTabs = this.tabs;
 			this.richTextBox.Rtf = temp.Rtf;
+			temp.Dispose();
 			this.colour_semaphore = true;
 			this.richTextBox.SelectionLength = 0;
 			this.richTextBox.SelectionStart = start_index;
@@ -171,6 +172,7 @@ namespace JellyBean
 			Color clr = Color.Black;
 			this.richTextBox.SelectionColor = clr;
 			this.richTextBox.AppendText(temp.Text);
+			temp.Dispose();
 			this.richTextBox.Modified = modified;
 			this.colour_semaphore = true;
 			this.richTextBox.SelectionLength = 0;
@@ -228,6 +230,7 @@ namespace JellyBean
 				temp.Select(0, temp.Text.Length);
 				this.richTextBox.SelectedRtf = temp.SelectedRtf;
 			}
+			temp.Dispose();
 
 			this.colour_semaphore = true;
 			this.richTextBox.SelectionLength = 0;

@@ -117,7 +117,7 @@ namespace JellyBean
             // 
             // CompilerOptionsDialog
             // 
-            this.AcceptButton = this.cancelButton;
+            this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;            
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;

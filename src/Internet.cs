@@ -908,8 +908,8 @@ namespace JellyBean
 						if (Preferences.WebScrapingExpression1 != "")
 						{
 							// A new Regex is built on every poll from the saved text. An invalid
-							// pattern throws, the catch below swallows it, and the pairs after it
-							// are never tried.
+							// pattern throws, the catch below logs it, and the pairs after it are
+							// never tried.
 							rx = new Regex(Preferences.WebScrapingExpression1, RegexOptions.Multiline | RegexOptions.Compiled | RegexOptions.IgnoreCase);
 							match = rx.Match(webTextData);
 							validExpr = match.Success;
@@ -1028,8 +1028,10 @@ namespace JellyBean
 							}
 						}
 					}
-					catch
+					catch (Exception ex)
 					{
+						activityLog.AppendLine("Expression error: " + ex.Message + " at " + System.DateTime.Now);
+						activityLog.AppendLine();
 					}
 					
 					// Handled escaped characters.
@@ -1038,7 +1040,7 @@ namespace JellyBean
 					extractedData = extractedData.Replace("\\r", "\r");
 					
 					// No match, an empty result or an exception all leave the string empty, and
-					// nothing is sent or logged.
+					// nothing is sent.
 					if (extractedData != "")
 					{
 						if (DevicePort.Open(true))

@@ -139,7 +139,7 @@ namespace JellyBean
             this.cancelButton.TabIndex = 6;
             this.cancelButton.Text = "&Cancel";
             this.cancelButton.UseVisualStyleBackColor = true;
-            base.AcceptButton = this.cancelButton;
+            base.AcceptButton = this.okButton;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.CancelButton = this.cancelButton;

@@ -118,6 +118,8 @@ namespace JellyBean
 
             if (op == OP.DOWNLOAD)
                 title = "Download Memory";
+            else if (op == OP.UPLOAD)
+                title = "Upload Memory";
             else
                 title = "Verify Memory";
 
@@ -148,7 +150,7 @@ namespace JellyBean
             addr = prog_addr;
             remaining = (ushort)(prog_size * 2);
 
-            this.Text = op == OP.DOWNLOAD ? "Download Memory" : "Verify Memory";
+            this.Text = op == OP.DOWNLOAD ? "Download Memory" : op == OP.UPLOAD ? "Upload Memory" : "Verify Memory";
 
             // One step a program byte, and one for each other reply.
             progressBar.Minimum = 0;
@@ -176,7 +178,7 @@ namespace JellyBean
         private int fail(int at)
         {
             Error(String.Format(at < 0 ? "{0} error on {2}" : "{0} error at address 0x{1:X4}",
-                                op == OP.DOWNLOAD ? "Download" : "Verify", at, instr));
+                                op == OP.DOWNLOAD ? "Download" : op == OP.UPLOAD ? "Upload" : "Verify", at, instr));
             return -1;
         }
 

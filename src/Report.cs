@@ -138,6 +138,9 @@ namespace JellyBean
             // fill the form at 0,0.
             Point clientPoint = base.PointToClient(mousePosition);
             int lineFromCharIndex = this.richTextBox.GetLineFromCharIndex(this.richTextBox.GetCharIndexFromPosition(clientPoint));
+            // An empty window has no lines, though the index is still 0.
+            if (lineFromCharIndex >= this.richTextBox.Lines.Length)
+                return;
             string line = this.richTextBox.Lines[lineFromCharIndex];
             int startIndex = line.IndexOf("line ");
             int colonIndex = line.IndexOf(":");

@@ -78,6 +78,14 @@ namespace JellyBean.Tests
 		}
 
 		[Fact]
+		public void EnterInCompilerOptionsKeepsTheEdits()
+		{
+			Preferences.DimVariables = false;
+			Ui.Enter<CompilerOptionsDialog>("compilerOptionsMenuItem", dialog => Ui.Field<CheckBox>(dialog, "dimCheckBox").Checked = true, null);
+			Assert.True(Preferences.DimVariables);
+		}
+
+		[Fact]
 		public void UnterminatedStringIsReportedAndBlocksDownload()
 		{
 			Ui.Run(() =>
@@ -112,9 +120,15 @@ namespace JellyBean.Tests
 			Ui.Settle();
 			Ui.Run(() =>
 			{
-				typeof(Report).GetMethod("richTextBox_DoubleClick", Private).Invoke(report, new object[] { report.richTextBox, EventArgs.Empty });
+				Action doubleClick = () => typeof(Report).GetMethod("richTextBox_DoubleClick", Private).Invoke(report, new object[] { report.richTextBox, EventArgs.Empty });
+				doubleClick();
 				Assert.Equal(Bad.IndexOf("B = "), basic.richTextBox.SelectionStart);
 				Assert.Equal("unterminated string", field<ToolStripStatusLabel>("statusLabel").Text);
+				// With no text in the window there is no line to jump to.
+				report.richTextBox.Text = "";
+				basic.richTextBox.SelectionStart = 0;
+				doubleClick();
+				Assert.Equal(0, basic.richTextBox.SelectionStart);
 				basic.Close();
 			});
 		}

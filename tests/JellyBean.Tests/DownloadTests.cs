@@ -97,11 +97,17 @@ namespace JellyBean.Tests
 			{
 				try
 				{
-					Preferences.MasterClear = false;
-					Preferences.HighPower = true;
-					Preferences.USBStatus = true;
-					Preferences.ID = "12AB5";
+					Preferences.MasterClear = true;
+					Preferences.HighPower = Preferences.USBStatus = false;
+					Preferences.ID = "";
 					Preferences.AutoRun = true;
+					Ui.Enter<PicOptionsDialog>("picOptionsMenuItem", dialog =>
+					{
+						Ui.Field<CheckBox>(dialog, "masterClearCheckBox").Checked = false;
+						Ui.Field<CheckBox>(dialog, "highPowerCheckBox").Checked = true;
+						Ui.Field<CheckBox>(dialog, "usbStatusCheckBox").Checked = true;
+						Ui.Field<TextBox>(dialog, "idTextBox").Text = "12AB5";
+					}, "USB High Power Device");
 					long start = Board.log_length();
 					Assert.Equal(DialogResult.OK, run(Program.OP.DOWNLOAD));
 					Assert.Equal(DialogResult.OK, run(Program.OP.VERIFY));

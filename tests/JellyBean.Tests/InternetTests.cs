@@ -267,16 +267,19 @@ namespace JellyBean.Tests
 		{
 			kept(false, () =>
 			{
-				string message, tab;
-				wizard(dialog =>
+				foreach (string button in new[] { "okButton", "buildButton" })
 				{
-					control<TabControl>(dialog, "internetTabControl").SelectedIndex = 0;
-					control<TextBox>(dialog, "pollTextBox").Text = "10";
-					control<TextBox>(dialog, "emailHostTextBox").Text = "127.0.0.1";
-					control<TextBox>(dialog, "emailFromTextBox").Text = "";
-				}, "okButton", out message, out tab);
-				Assert.Equal("You must specify a From address.", message);
-				Assert.Equal("emailTabPage", tab);
+					string message, tab;
+					wizard(dialog =>
+					{
+						control<TabControl>(dialog, "internetTabControl").SelectedIndex = 0;
+						control<TextBox>(dialog, "pollTextBox").Text = "10";
+						control<TextBox>(dialog, "emailHostTextBox").Text = "127.0.0.1";
+						control<TextBox>(dialog, "emailFromTextBox").Text = "";
+					}, button, out message, out tab);
+					Assert.Equal("You must specify a From address.", message);
+					Assert.Equal("emailTabPage", tab);
+				}
 			});
 		}
 

@@ -132,6 +132,42 @@ namespace JellyBean.Tests
 		}
 
 		/// <summary>
+		/// Clicks the main window's menu item (a field name) that shows a dialog of type T; once it
+		/// shows, edit changes its controls and Enter is pressed in it. A message box titled title
+		/// is closed. If Enter leaves the dialog open, it is closed half a second later.
+		/// </summary>
+		public static void Enter<T>(string menuItem, Action<T> edit, string title) where T : Form
+		{
+			string message;
+			Modal(() =>
+			{
+				System.Windows.Forms.Timer shown = new System.Windows.Forms.Timer { Interval = 100 };
+				shown.Tick += (s, e) =>
+				{
+					T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+					if (dialog == null)
+						return;
+					shown.Dispose();
+					edit(dialog);
+					// The key goes where the message loop takes it: to the focused control first.
+					Control focused = dialog.ActiveControl ?? dialog;
+					Message key = Message.Create(focused.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Enter, IntPtr.Zero);
+					focused.PreProcessMessage(ref key);
+					System.Windows.Forms.Timer later = new System.Windows.Forms.Timer { Interval = 500 };
+					later.Tick += (t, a) =>
+					{
+						later.Dispose();
+						dialog.Close();
+					};
+					later.Start();
+				};
+				shown.Start();
+				Field<ToolStripMenuItem>(Form, menuItem).PerformClick();
+				return 0;
+			}, title, out message);
+		}
+
+		/// <summary>
 		/// Lets the UI thread handle what is queued, as the message loop would between events.
 		/// </summary>
 		public static void Settle(int ms = 200)
