@@ -127,6 +127,9 @@ namespace JellyBean
 
 		public void ColourAll()
 		{
+			// Empty text has nothing to colour, and RTF that holds no text throws on Mono.
+			if (this.richTextBox.TextLength == 0)
+				return;
 			LockWindowUpdate(this.richTextBox.Handle);
 			this.TopLevelControl.Cursor = Cursors.WaitCursor;
 			

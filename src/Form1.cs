@@ -756,8 +756,9 @@ namespace JellyBean
 
 		/// <summary>
 		/// Pastes into the box. A paste of several lines into a BASIC window is recoloured,
-		/// because typing only recolours the caret's line. ColourRange goes one line at a time:
-		/// Mono's RichTextBox joins the next line onto RTF of several lines put into a selection.
+		/// because typing only recolours the caret's line. The whole text is recoloured: Mono's
+		/// RichTextBox joins the next line onto RTF of several lines put into a selection, and
+		/// RTF put into one line after another can throw or add a line at the end.
 		/// </summary>
 		private void paste(RichTextBox box)
 		{
@@ -766,8 +767,7 @@ namespace JellyBean
 			int line2 = box.GetLineFromCharIndex(box.SelectionStart);
 			BASIC basic = box.Parent as BASIC;
 			if (basic != null && Preferences.SyntaxHighlighting && line2 > line1)
-				for (int line = line1; line <= line2; line++)
-					basic.ColourRange(line, line);
+				basic.ColourAll();
 			update_menus_toolstrip();
 		}
 

@@ -71,7 +71,9 @@ namespace JellyBean.Tests
 			ToolStripMenuItem highlighting = Ui.Field<ToolStripMenuItem>(Ui.Form, "syntaxHighlightingMenuItem");
 			Ui.Run(() =>
 			{
-				BASIC changed = new BASIC(Ui.Form), saved = new BASIC(Ui.Form);
+				BASIC changed = new BASIC(Ui.Form), saved = new BASIC(Ui.Form), empty = new BASIC(Ui.Form);
+				// An empty window has nothing to colour.
+				empty.Show();
 				foreach (BASIC basic in new[] { changed, saved })
 				{
 					basic.Show();
@@ -87,6 +89,29 @@ namespace JellyBean.Tests
 				changed.richTextBox.Modified = false;
 				changed.Close();
 				saved.Close();
+				empty.Close();
+			});
+		}
+
+		[Fact]
+		public void PastedLinesAreColouredAndKeptAsPasted()
+		{
+			Ui.Run(() =>
+			{
+				Preferences.SyntaxHighlighting = true;
+				BASIC basic = new BASIC(Ui.Form);
+				basic.Show();
+				basic.Activate();
+				basic.richTextBox.Text = "LET a = 1\nEND";
+				basic.ColourAll();
+				basic.richTextBox.SelectionStart = basic.richTextBox.TextLength;
+				Clipboard.SetText("\nPRINT a\nLET b = 2\n");
+				Ui.Field<ToolStripMenuItem>(Ui.Form, "pasteMenuItem").PerformClick();
+				Assert.Equal("LET a = 1\nEND\nPRINT a\nLET b = 2\n", basic.richTextBox.Text);
+				Assert.Equal(Color.Blue.ToArgb(), color_at(basic, 14));
+				Assert.Equal(Color.Blue.ToArgb(), color_at(basic, 22));
+				basic.richTextBox.Modified = false;
+				basic.Close();
 			});
 		}
 
