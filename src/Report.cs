@@ -206,6 +206,9 @@ namespace JellyBean
         public short GetErrorNum()
         {
             int lineFromCharIndex = this.richTextBox.GetLineFromCharIndex(this.richTextBox.SelectionStart);
+            // An empty window has no lines, as in richTextBox_DoubleClick.
+            if (lineFromCharIndex >= this.richTextBox.Lines.Length)
+                return 0;
             string line = this.richTextBox.Lines[lineFromCharIndex];
             int startIndex = line.IndexOf(" (#");
             int length = (line.IndexOf(')') - startIndex) - 3;
