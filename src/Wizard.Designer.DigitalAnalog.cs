@@ -11,7 +11,7 @@ namespace JellyBean
     /// <summary>
     /// Each ioNPanel holds one pin's Input/Output pair so they exclude each other.
     /// </summary>
-    private void InitializeComponentPart2()
+    private void InitializeDigitalAnalogTabs()
     {
       ComponentResourceManager resources = new ComponentResourceManager(typeof(Wizard));
       this.io6Panel.BackColor = Color.Transparent;

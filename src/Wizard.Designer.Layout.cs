@@ -3,7 +3,7 @@ namespace JellyBean {
         /// <summary>
         /// Sets the LCD page and dialog properties, then resumes every control's layout.
         /// </summary>
-        private void InitializeComponentPart6() {
+        private void InitializeDialogLayout() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Wizard));
             this.lcdData7ClashPictureBox.Size = new System.Drawing.Size(16, 16);
             this.lcdData7ClashPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;

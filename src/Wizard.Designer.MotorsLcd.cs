@@ -7,7 +7,7 @@ namespace JellyBean
     public partial class Wizard : System.Windows.Forms.Form
     {
 
-        private void InitializeComponentPart5()
+        private void InitializeMotorsLcdTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Wizard));
             this.interrupt2CheckBox.Location = new System.Drawing.Point(38, 54);

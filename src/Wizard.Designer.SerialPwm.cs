@@ -11,7 +11,7 @@ namespace JellyBean {
 		/// <summary>
 		/// Body texts and icons load from Wizard resources, keyed by control name.
 		/// </summary>
-		private void InitializeComponentPart3()
+		private void InitializeSerialPwmTabs()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Wizard));
 			this.serialHeadingLabel.Size = new System.Drawing.Size(71, 14);

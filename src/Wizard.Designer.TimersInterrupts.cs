@@ -12,7 +12,7 @@ namespace JellyBean
         /// <summary>
         /// Each Hi/Lo pair has its own panel, keeping choices exclusive per pin.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeTimersInterruptsTabs()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Wizard));
             this.timer3SubroutineLabel.Location = new System.Drawing.Point(92, 201);

@@ -961,11 +961,11 @@ namespace JellyBean
             this.output7RadioButton.Text = "Output";
             this.output7RadioButton.UseVisualStyleBackColor = false;
             this.output7RadioButton.Click += new System.EventHandler(this.ioRadioButton_Click);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.InitializeDigitalAnalogTabs();
+            this.InitializeSerialPwmTabs();
+            this.InitializeTimersInterruptsTabs();
+            this.InitializeMotorsLcdTabs();
+            this.InitializeDialogLayout();
         }
 
         #endregion
