@@ -1440,7 +1440,7 @@ namespace JellyBean
 					DialogResult = DialogResult.None;
 					keepOpen = true;
 				}
-				else if (Convert.ToBoolean(Preferences.EmailLimit) == false)
+				else if (Preferences.EmailLimit == false)
 				{
 					internetTabControl.SelectTab("emailTabPage");
 					if (MessageBox.Show(
