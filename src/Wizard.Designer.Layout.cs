@@ -244,8 +244,8 @@ namespace JellyBean {
             this.uartGroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.uartClashPictureBox)).EndInit();
             this.pwmTabPage.ResumeLayout(false);
-            this.pwnPanel.ResumeLayout(false);
-            this.pwnPanel.PerformLayout();
+            this.pwmPanel.ResumeLayout(false);
+            this.pwmPanel.PerformLayout();
             this.pwmGroupBox.ResumeLayout(false);
             this.pwmGroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pwm11ClashPictureBox)).EndInit();

@@ -174,7 +174,7 @@ namespace JellyBean {
 			// 
 			this.pwmTabPage.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(239)))), ((int)(((byte)(226)))));
 			this.pwmTabPage.Controls.Add(this.pwmResetButton);
-			this.pwmTabPage.Controls.Add(this.pwnPanel);
+			this.pwmTabPage.Controls.Add(this.pwmPanel);
 			this.pwmTabPage.Controls.Add(this.pwmGroupBox);
 			this.pwmTabPage.Location = new System.Drawing.Point(4, 22);
 			this.pwmTabPage.Name = "pwmTabPage";
@@ -194,17 +194,17 @@ namespace JellyBean {
 			this.pwmResetButton.UseVisualStyleBackColor = true;
 			this.pwmResetButton.Click += new System.EventHandler(this.pwmResetButton_Click);
 			// 
-			// pwnPanel
+			// pwmPanel
 			// 
-			this.pwnPanel.BackColor = System.Drawing.Color.White;
-			this.pwnPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pwnPanel.Controls.Add(this.pwmBodyLabel);
-			this.pwnPanel.Controls.Add(this.pwmLinkLabel);
-			this.pwnPanel.Controls.Add(this.pwmHeadingLabel);
-			this.pwnPanel.Location = new System.Drawing.Point(441, 25);
-			this.pwnPanel.Name = "pwnPanel";
-			this.pwnPanel.Size = new System.Drawing.Size(255, 330);
-			this.pwnPanel.TabIndex = 1;
+			this.pwmPanel.BackColor = System.Drawing.Color.White;
+			this.pwmPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pwmPanel.Controls.Add(this.pwmBodyLabel);
+			this.pwmPanel.Controls.Add(this.pwmLinkLabel);
+			this.pwmPanel.Controls.Add(this.pwmHeadingLabel);
+			this.pwmPanel.Location = new System.Drawing.Point(441, 25);
+			this.pwmPanel.Name = "pwmPanel";
+			this.pwmPanel.Size = new System.Drawing.Size(255, 330);
+			this.pwmPanel.TabIndex = 1;
 			// 
 			// pwmBodyLabel
 			// 

@@ -149,7 +149,7 @@ namespace JellyBean
             this.uartStopLabel = new System.Windows.Forms.Label();
             this.pwmTabPage = new System.Windows.Forms.TabPage();
             this.pwmResetButton = new System.Windows.Forms.Button();
-            this.pwnPanel = new System.Windows.Forms.Panel();
+            this.pwmPanel = new System.Windows.Forms.Panel();
             this.pwmBodyLabel = new System.Windows.Forms.Label();
             this.pwmLinkLabel = new System.Windows.Forms.LinkLabel();
             this.pwmHeadingLabel = new System.Windows.Forms.Label();
@@ -469,7 +469,7 @@ namespace JellyBean
             this.uartGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.uartClashPictureBox)).BeginInit();
             this.pwmTabPage.SuspendLayout();
-            this.pwnPanel.SuspendLayout();
+            this.pwmPanel.SuspendLayout();
             this.pwmGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pwm11ClashPictureBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pwm10ClashPictureBox)).BeginInit();

@@ -231,7 +231,7 @@ namespace JellyBean
         private System.Windows.Forms.PictureBox pwm2ClashPictureBox;
         private System.Windows.Forms.PictureBox pwm1ClashPictureBox;
         private System.Windows.Forms.Button pwmResetButton;
-        private System.Windows.Forms.Panel pwnPanel;
+        private System.Windows.Forms.Panel pwmPanel;
         private System.Windows.Forms.Label pwmBodyLabel;
         private System.Windows.Forms.LinkLabel pwmLinkLabel;
         private System.Windows.Forms.Label pwmHeadingLabel;
