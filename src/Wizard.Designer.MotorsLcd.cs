@@ -138,7 +138,7 @@ namespace JellyBean
             this.stepperGroupBox.Controls.Add(this.bridge2AComboBox);
             this.stepperGroupBox.Controls.Add(this.bridge2BLabel);
             this.stepperGroupBox.Controls.Add(this.bridge2ALabel);
-            this.stepperGroupBox.Controls.Add(this.bridge1Blabel);
+            this.stepperGroupBox.Controls.Add(this.bridge1BLabel);
             this.stepperGroupBox.Controls.Add(this.bridge1ALabel);
             this.stepperGroupBox.Controls.Add(this.stepperSpeedNumericUpDown);
             this.stepperGroupBox.Controls.Add(this.stepperSpeedLabel);
@@ -316,12 +316,12 @@ namespace JellyBean
             this.bridge2ALabel.Size = new System.Drawing.Size(23, 13);
             this.bridge2ALabel.TabIndex = 5;
             this.bridge2ALabel.Text = "2A:";
-            this.bridge1Blabel.AutoSize = true;
-            this.bridge1Blabel.Location = new System.Drawing.Point(37, 203);
-            this.bridge1Blabel.Name = "bridge1Blabel";
-            this.bridge1Blabel.Size = new System.Drawing.Size(23, 13);
-            this.bridge1Blabel.TabIndex = 3;
-            this.bridge1Blabel.Text = "1B:";
+            this.bridge1BLabel.AutoSize = true;
+            this.bridge1BLabel.Location = new System.Drawing.Point(37, 203);
+            this.bridge1BLabel.Name = "bridge1BLabel";
+            this.bridge1BLabel.Size = new System.Drawing.Size(23, 13);
+            this.bridge1BLabel.TabIndex = 3;
+            this.bridge1BLabel.Text = "1B:";
             this.bridge1ALabel.AutoSize = true;
             this.bridge1ALabel.Location = new System.Drawing.Point(37, 168);
             this.bridge1ALabel.Name = "bridge1ALabel";

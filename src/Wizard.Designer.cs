@@ -355,7 +355,7 @@ namespace JellyBean
             this.bridge2AComboBox = new System.Windows.Forms.ComboBox();
             this.bridge2BLabel = new System.Windows.Forms.Label();
             this.bridge2ALabel = new System.Windows.Forms.Label();
-            this.bridge1Blabel = new System.Windows.Forms.Label();
+            this.bridge1BLabel = new System.Windows.Forms.Label();
             this.bridge1ALabel = new System.Windows.Forms.Label();
             this.stepperSpeedNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.stepperSpeedLabel = new System.Windows.Forms.Label();

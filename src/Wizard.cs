@@ -200,7 +200,7 @@ namespace JellyBean
         private System.Windows.Forms.ComboBox bridge2AComboBox;
         private System.Windows.Forms.Label bridge2BLabel;
         private System.Windows.Forms.Label bridge2ALabel;
-        private System.Windows.Forms.Label bridge1Blabel;
+        private System.Windows.Forms.Label bridge1BLabel;
         private System.Windows.Forms.ComboBox bridge1BComboBox;
         private System.Windows.Forms.RadioButton dcMotorsRadioButton;
         private System.Windows.Forms.PictureBox bridge2BClashPictureBox;
