@@ -480,10 +480,9 @@ namespace JellyBean
                 // The timestamp is added by itself after this text, so the header reads as one
                 // line followed by the current date and time.
                 builder.Append("' file created ");
-                DateTime now = DateTime.Now;
                 // ToString with no arguments uses the current culture's short date and long time
                 // pattern, so the header format depends on the machine's regional settings.
-                builder.Append(now.ToString());
+                builder.Append(DateTime.Now.ToString());
                 // Lines end with a bare "\n" rather than Environment.NewLine. RichTextBox stores
                 // line breaks as "\n", so this matches what the box holds.
                 builder.Append("\n");
