@@ -33,77 +33,77 @@ namespace JellyBean
       } catch (OverflowException) {
         // An out-of-range entry saturates the period at the top of the ushort range. A negative
         // entry such as "-5" also throws OverflowException, so it becomes 65535 rather than 0.
-        pwm1Period = 65535;
+        pwm1Period = ushort.MaxValue;
       }
       try {
         pwm2Period = Convert.ToUInt16(pwm2PeriodTextBox.Text);
       } catch (FormatException) {
         pwm2Period = 0;
       } catch (OverflowException) {
-        pwm2Period = 65535;
+        pwm2Period = ushort.MaxValue;
       }
       try {
         pwm3Period = Convert.ToUInt16(pwm3PeriodTextBox.Text);
       } catch (FormatException) {
         pwm3Period = 0;
       } catch (OverflowException) {
-        pwm3Period = 65535;
+        pwm3Period = ushort.MaxValue;
       }
       try {
         pwm4Period = Convert.ToUInt16(pwm4PeriodTextBox.Text);
       } catch (FormatException) {
         pwm4Period = 0;
       } catch (OverflowException) {
-        pwm4Period = 65535;
+        pwm4Period = ushort.MaxValue;
       }
       try {
         pwm5Period = Convert.ToUInt16(pwm5PeriodTextBox.Text);
       } catch (FormatException) {
         pwm5Period = 0;
       } catch (OverflowException) {
-        pwm5Period = 65535;
+        pwm5Period = ushort.MaxValue;
       }
       try {
         pwm6Period = Convert.ToUInt16(pwm6PeriodTextBox.Text);
       } catch (FormatException) {
         pwm6Period = 0;
       } catch (OverflowException) {
-        pwm6Period = 65535;
+        pwm6Period = ushort.MaxValue;
       }
       try {
         pwm7Period = Convert.ToUInt16(pwm7PeriodTextBox.Text);
       } catch (FormatException) {
         pwm7Period = 0;
       } catch (OverflowException) {
-        pwm7Period = 65535;
+        pwm7Period = ushort.MaxValue;
       }
       try {
         pwm8Period = Convert.ToUInt16(pwm8PeriodTextBox.Text);
       } catch (FormatException) {
         pwm8Period = 0;
       } catch (OverflowException) {
-        pwm8Period = 65535;
+        pwm8Period = ushort.MaxValue;
       }
       try {
         pwm9Period = Convert.ToUInt16(pwm9PeriodTextBox.Text);
       } catch (FormatException) {
         pwm9Period = 0;
       } catch (OverflowException) {
-        pwm9Period = 65535;
+        pwm9Period = ushort.MaxValue;
       }
       try {
         pwm10Period = Convert.ToUInt16(pwm10PeriodTextBox.Text);
       } catch (FormatException) {
         pwm10Period = 0;
       } catch (OverflowException) {
-        pwm10Period = 65535;
+        pwm10Period = ushort.MaxValue;
       }
       try {
         pwm11Period = Convert.ToUInt16(pwm11PeriodTextBox.Text);
       } catch (FormatException) {
         pwm11Period = 0;
       } catch (OverflowException) {
-        pwm11Period = 65535;
+        pwm11Period = ushort.MaxValue;
       }
       try {
         pwm1Duty = Convert.ToUInt16(pwm1DutyTextBox.Text);
@@ -235,28 +235,28 @@ namespace JellyBean
       } catch (FormatException) {
         timer1Period = 0;
       } catch (OverflowException) {
-        timer1Period = 65535;
+        timer1Period = ushort.MaxValue;
       }
       try {
         timer2Period = Convert.ToUInt16(timer2PeriodTextBox.Text);
       } catch (FormatException) {
         timer2Period = 0;
       } catch (OverflowException) {
-        timer2Period = 65535;
+        timer2Period = ushort.MaxValue;
       }
       try {
         timer3Period = Convert.ToUInt16(timer3PeriodTextBox.Text);
       } catch (FormatException) {
         timer3Period = 0;
       } catch (OverflowException) {
-        timer3Period = 65535;
+        timer3Period = ushort.MaxValue;
       }
       try {
         timer4Period = Convert.ToUInt16(timer4PeriodTextBox.Text);
       } catch (FormatException) {
         timer4Period = 0;
       } catch (OverflowException) {
-        timer4Period = 65535;
+        timer4Period = ushort.MaxValue;
       }
       // Handler names are stored exactly as typed, including empty or whitespace-only text. They
       // are not checked here.
