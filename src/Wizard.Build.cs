@@ -229,7 +229,7 @@ namespace JellyBean
                 // This only picks the human-readable text for the generated comment. For code 3 no
                 // text is assigned, so vrefdesc stays null and concatenates as nothing after
                 // "analog input, ".
-                switch (JellyBean.Wizard.vref)
+                switch (vref)
                 {
                     case 0:
                         vrefdesc = "Vref = Vdd (5V)";
@@ -286,7 +286,7 @@ namespace JellyBean
                     MessageBox.Show("UART format not supported. Stop bits has been set to 1.", "I/O Wizard", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // This writes back to the wizard's own setting, not a local copy, so the
                     // choice of 1 stop bit outlives this call and any later build sees it.
-                    JellyBean.Wizard.uartStop = 1;
+                    uartStop = 1;
                 }
 
                 sb.Append("'----------------------------------------------------------------------------\n");
@@ -299,10 +299,10 @@ namespace JellyBean
                     // The parity string is written exactly as stored, for example "UART
                     // 9600,8,none,1".
                     sb.Append("\tUART ");
-                    sb.Append(JellyBean.Wizard.uartBaud); sb.Append(",");
-                    sb.Append(JellyBean.Wizard.uartData); sb.Append(",");
-                    sb.Append(JellyBean.Wizard.uartParity); sb.Append(",");
-                    sb.Append(JellyBean.Wizard.uartStop);
+                    sb.Append(uartBaud); sb.Append(",");
+                    sb.Append(uartData); sb.Append(",");
+                    sb.Append(uartParity); sb.Append(",");
+                    sb.Append(uartStop);
                     sb.Append("\n\n");
                     sb.Append("' usage examples:\n\n");
                     sb.Append("'\tSEND UART 123,$ff       \t\t' send bytes\n");
@@ -318,9 +318,9 @@ namespace JellyBean
                     // The output is clock then mode, for example "SPI " followed by spiClock, a
                     // comma and spiMode.
                     sb.Append("\tSPI ");
-                    sb.Append(JellyBean.Wizard.spiClock);
+                    sb.Append(spiClock);
                     sb.Append(",");
-                    sb.Append(JellyBean.Wizard.spiMode);
+                    sb.Append(spiMode);
                     sb.Append("\n\n");
 
                     sb.Append("' usage examples:\n\n");
