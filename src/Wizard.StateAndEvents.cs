@@ -417,8 +417,7 @@ namespace JellyBean {
       }
     }
 
-    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+    protected override void Dispose(bool disposing) {
       // base.Dispose sits in finally so it still runs if CleanUp throws.
       try {
         if (disposing) {
