@@ -106,10 +106,8 @@ namespace JellyBean
             this.font = new Font(font_family, Preferences.FontSize, Preferences.FontStyle);
             this.richTextBox.Font = this.font;
 
-            Size sz1 = new Size();
-            int width1 = TextRenderer.MeasureText("m", this.font, sz1, TextFormatFlags.NoPadding).Width;
-            Size sz2 = new Size();
-            this.char_width = TextRenderer.MeasureText("mm", this.font, sz2, TextFormatFlags.NoPadding).Width - width1;
+            int width1 = TextRenderer.MeasureText("m", this.font, new Size(), TextFormatFlags.NoPadding).Width;
+            this.char_width = TextRenderer.MeasureText("mm", this.font, new Size(), TextFormatFlags.NoPadding).Width - width1;
             this.tabs = new int[32];
             for (i = 0; i < 32; i++)
             {
