@@ -73,10 +73,10 @@ namespace JellyBean
 
             richTextBox.Font = font;
 
-            int width1 = TextRenderer.MeasureText("m", font, new Size(), TextFormatFlags.NoPadding).Width;
+            int width_of_m = TextRenderer.MeasureText("m", font, new Size(), TextFormatFlags.NoPadding).Width;
             // The width of "mm" minus the width of "m" gives one character's advance without the
             // fixed padding and overhang. For example, 20 - 11 gives 9.
-            char_width = TextRenderer.MeasureText("mm", font, new Size(), TextFormatFlags.NoPadding).Width - width1;
+            char_width = TextRenderer.MeasureText("mm", font, new Size(), TextFormatFlags.NoPadding).Width - width_of_m;
             tabs = new int[32];
             for (i = 0; i < 32; i++)
             {

@@ -106,8 +106,8 @@ namespace JellyBean
             this.font = new Font(font_family, Preferences.FontSize, Preferences.FontStyle);
             this.richTextBox.Font = this.font;
 
-            int width1 = TextRenderer.MeasureText("m", this.font, new Size(), TextFormatFlags.NoPadding).Width;
-            this.char_width = TextRenderer.MeasureText("mm", this.font, new Size(), TextFormatFlags.NoPadding).Width - width1;
+            int width_of_m = TextRenderer.MeasureText("m", this.font, new Size(), TextFormatFlags.NoPadding).Width;
+            this.char_width = TextRenderer.MeasureText("mm", this.font, new Size(), TextFormatFlags.NoPadding).Width - width_of_m;
             this.tabs = new int[32];
             for (i = 0; i < 32; i++)
             {
