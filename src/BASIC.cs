@@ -170,8 +170,7 @@ namespace JellyBean
 			bool modified = this.richTextBox.Modified;
 			this.richTextBox.Clear();
 			this.InitialiseFontTabs();
-			Color clr = Color.Black;
-			this.richTextBox.SelectionColor = clr;
+			this.richTextBox.SelectionColor = Color.Black;
 			this.richTextBox.AppendText(temp.Text);
 			temp.Dispose();
 			this.richTextBox.Modified = modified;
@@ -267,8 +266,7 @@ namespace JellyBean
 
 			InitialiseFontTabs();
 
-			Color clr = Color.Black;
-			this.richTextBox.SelectionColor = clr;
+			this.richTextBox.SelectionColor = Color.Black;
 			this.colouredRichText = new StringBuilder();
 			// Preallocates 64KB so that colouring typical files doesn't keep regrowing the buffer.
 			this.colouredRichText.EnsureCapacity((1<<16 /*64KB*/));
