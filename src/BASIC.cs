@@ -531,27 +531,27 @@ namespace JellyBean
                 // Only the line holding the caret is recoloured after each edit, which keeps
                 // typing cheap. A paste spanning several lines recolours just the line the caret
                 // ends on.
-                int line = richTextBox.GetFirstCharIndexOfCurrentLine();
+                int line_start = richTextBox.GetFirstCharIndexOfCurrentLine();
 
-                int end = richTextBox.GetFirstCharIndexFromLine(richTextBox.GetLineFromCharIndex(line) + 1);
+                int end = richTextBox.GetFirstCharIndexFromLine(richTextBox.GetLineFromCharIndex(line_start) + 1);
                 // On the last line there is no following line, so the end becomes the text length.
-                if (end < 0 || line == end) end = richTextBox.TextLength;
+                if (end < 0 || line_start == end) end = richTextBox.TextLength;
                 // Otherwise the line's newline stays out of the selection, which Mono's RichTextBox
                 // can't replace with RTF.
                 else end--;
 
-                if (end > line)
+                if (end > line_start)
                 {
 
                     LockWindowUpdate(richTextBox.Handle);
 
                     int start_index = richTextBox.SelectionStart;
-                    richTextBox.Select(line, end - line);
+                    richTextBox.Select(line_start, end - line_start);
                     this.colour_semaphore = false;
                     // The line goes in directly: Mono's RichTextBox ends the RTF it writes with a
                     // \par, so a round trip through another box would add a line.
                     richTextBox.SelectedRtf = this.ColourLine(richTextBox.SelectedText);
-                    richTextBox.Select(line, end - line);
+                    richTextBox.Select(line_start, end - line_start);
                     richTextBox.SelectionFont = this.font;
                     richTextBox.SelectionTabs = this.tabs;
                     this.colour_semaphore = true;
