@@ -84,7 +84,7 @@ namespace JellyBean
         public void InitialiseFont()
         {
             FontFamily family = new FontFamily(GenericFontFamilies.Monospace);
-            this.richTextBox.Font = new System.Drawing.Font(family, (float) Preferences.FontSize, FontStyle.Regular);
+            this.richTextBox.Font = new System.Drawing.Font(family, Preferences.FontSize, FontStyle.Regular);
         }
 
         private void InitializeComponent()
