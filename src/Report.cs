@@ -83,8 +83,7 @@ namespace JellyBean
 
         public void InitialiseFont()
         {
-            FontFamily family = new FontFamily(GenericFontFamilies.Monospace);
-            this.richTextBox.Font = new System.Drawing.Font(family, Preferences.FontSize, FontStyle.Regular);
+            this.richTextBox.Font = new System.Drawing.Font(new FontFamily(GenericFontFamilies.Monospace), Preferences.FontSize, FontStyle.Regular);
         }
 
         private void InitializeComponent()
@@ -133,10 +132,9 @@ namespace JellyBean
         {
             // Clears the word that the double-click just selected.
             this.richTextBox.SelectionLength = 0;
-            Point mousePosition = Control.MousePosition;
             // Converted against the form, not the box. This works because the box is docked to
             // fill the form at 0,0.
-            Point clientPoint = base.PointToClient(mousePosition);
+            Point clientPoint = base.PointToClient(Control.MousePosition);
             int lineFromCharIndex = this.richTextBox.GetLineFromCharIndex(this.richTextBox.GetCharIndexFromPosition(clientPoint));
             // An empty window has no lines, though the index is still 0.
             if (lineFromCharIndex >= this.richTextBox.Lines.Length)
