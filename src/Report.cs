@@ -135,11 +135,11 @@ namespace JellyBean
             // Converted against the form, not the box. This works because the box is docked to
             // fill the form at 0,0.
             Point clientPoint = base.PointToClient(Control.MousePosition);
-            int lineFromCharIndex = this.richTextBox.GetLineFromCharIndex(this.richTextBox.GetCharIndexFromPosition(clientPoint));
+            int lineIndex = this.richTextBox.GetLineFromCharIndex(this.richTextBox.GetCharIndexFromPosition(clientPoint));
             // An empty window has no lines, though the index is still 0.
-            if (lineFromCharIndex >= this.richTextBox.Lines.Length)
+            if (lineIndex >= this.richTextBox.Lines.Length)
                 return;
-            string line = this.richTextBox.Lines[lineFromCharIndex];
+            string line = this.richTextBox.Lines[lineIndex];
             int startIndex = line.IndexOf("line ");
             int colonIndex = line.IndexOf(":");
             // The digits between "line " and the colon. For "line 12: x ***", startIndex 0, colon
@@ -203,11 +203,11 @@ namespace JellyBean
         /// </summary>
         public short GetErrorNum()
         {
-            int lineFromCharIndex = this.richTextBox.GetLineFromCharIndex(this.richTextBox.SelectionStart);
+            int lineIndex = this.richTextBox.GetLineFromCharIndex(this.richTextBox.SelectionStart);
             // An empty window has no lines, as in richTextBox_DoubleClick.
-            if (lineFromCharIndex >= this.richTextBox.Lines.Length)
+            if (lineIndex >= this.richTextBox.Lines.Length)
                 return 0;
-            string line = this.richTextBox.Lines[lineFromCharIndex];
+            string line = this.richTextBox.Lines[lineIndex];
             int startIndex = line.IndexOf(" (#");
             int length = (line.IndexOf(')') - startIndex) - 3;
             if ((startIndex >= 0) && (length > 0))
