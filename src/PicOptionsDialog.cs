@@ -25,7 +25,7 @@ namespace JellyBean
         {
             // Set only after every control is built and loaded. If anything throws first, the
             // finally block disposes the half-built form so its controls are released.
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 this.InitializeComponent();
@@ -33,11 +33,11 @@ namespace JellyBean
                 this.highPowerCheckBox.Checked = Preferences.HighPower;
                 this.usbStatusCheckBox.Checked = Preferences.USBStatus;
                 this.idTextBox.Text = Preferences.ID;
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }

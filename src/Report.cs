@@ -18,7 +18,7 @@ namespace JellyBean
 
         public Report(Form parent)
         {
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 // Must come before InitialiseBody, which reads the parent back from MdiParent and
@@ -30,17 +30,17 @@ namespace JellyBean
                 // window fits inside it.
                 if ((parent.ClientSize.Width >= base.Size.Width) && (parent.ClientSize.Height >= base.Size.Height))
                 {
-                    flag = true;
+                    constructed = true;
                 }
                 else
                 {
                     base.WindowState = FormWindowState.Maximized;
-                    flag = true;
+                    constructed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
