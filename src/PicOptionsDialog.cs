@@ -171,13 +171,11 @@ namespace JellyBean
         {
             if (!char.IsDigit(e.KeyChar))
             {
-                char ch = char.ToUpper(e.KeyChar);
                 // Lowercase a-f passes this test, and the box's upper casing then stores it as
                 // A-F.
-                if (!(ch.CompareTo('A') >= 0) || !(char.ToUpper(e.KeyChar).CompareTo('F') <= 0))
+                if (!(char.ToUpper(e.KeyChar).CompareTo('A') >= 0) || !(char.ToUpper(e.KeyChar).CompareTo('F') <= 0))
                 {
-                    int comparison = e.KeyChar.CompareTo(Convert.ToChar(8));
-                    if (comparison != 0)
+                    if (e.KeyChar.CompareTo(Convert.ToChar(8)) != 0)
                     {
                         e.Handled = true;
                     }
