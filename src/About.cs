@@ -45,7 +45,7 @@ namespace JellyBean {
     private void DisposeComponents() {
       System.ComponentModel.Container container = components;
       if (container != null) {
-        ((IDisposable)container).Dispose();
+        container.Dispose();
       }
     }
 
