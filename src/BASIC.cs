@@ -287,7 +287,7 @@ namespace JellyBean
             // The colour table has index 0 black, 1 red, 2 dark green (0,128,0) and 3 blue. Colour
             // references written into the buffer index this table in this order.
             colouredRichText.Append("{\\colortbl \\red0\\green0\\blue0;\\red255\\green0\\blue0;\\red0\\green128\\blue0;\\red0\\green0\\blue255;}\n");
-			this.colour_line(line);
+			this.append_coloured_line(line);
 			colouredRichText.Append("}\n");
 			return colouredRichText.ToString();
 		}
@@ -297,7 +297,7 @@ namespace JellyBean
 			this.colouredRichText.Length = 0; // Clear it
 			this.colouredRichText.Append("{\\rtf1 ");
 			this.colouredRichText.Append("{\\colortbl \\red0\\green0\\blue0;\\red255\\green0\\blue0;\\red0\\green128\\blue0;\\red0\\green0\\blue255;}\n");
-			for (int i = 0; i < lines.Length; i++) this.colour_line(lines[i]);
+			for (int i = 0; i < lines.Length; i++) this.append_coloured_line(lines[i]);
 			this.colouredRichText.Append("}\n");
 			return colouredRichText.ToString();
 		}
@@ -342,7 +342,7 @@ namespace JellyBean
 		/// ends a line is written before the next one, because Mono's RichTextBox keeps a closing
 		/// \par as one more empty line.
 		/// </summary>
-		private void colour_line(string line)
+		private void append_coloured_line(string line)
 		{
 			if (!colouredRichText.ToString(colouredRichText.Length - 2, 2).Equals("}\n"))
 				colouredRichText.Append("\\par\n");
