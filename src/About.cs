@@ -52,8 +52,7 @@ namespace JellyBean {
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>
-    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+    protected override void Dispose(bool disposing) {
       // base.Dispose sits in finally so it runs even if disposing the components throws.
       try {
         if (disposing) {
