@@ -43,9 +43,8 @@ namespace JellyBean {
     /// components stays null unless the designer created it, hence the check.
     /// </summary>
     private void DisposeComponents() {
-      System.ComponentModel.Container container = components;
-      if (container != null) {
-        container.Dispose();
+      if (components != null) {
+        components.Dispose();
       }
     }
 
