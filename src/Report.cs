@@ -95,14 +95,14 @@ namespace JellyBean
             this.richTextBox.Dock = DockStyle.Fill;
             this.richTextBox.Location = new Point(0, 0);
             this.richTextBox.Name = "richTextBox";
-            this.richTextBox.Size = new Size(0x318, 0x236);
+            this.richTextBox.Size = new Size(792, 566);
             this.richTextBox.TabIndex = 0;
             this.richTextBox.Text = "";
             this.richTextBox.SelectionChanged += new EventHandler(this.richTextBox_SelectionChanged);
             this.richTextBox.DoubleClick += new EventHandler(this.richTextBox_DoubleClick);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x318, 0x236);
+            base.ClientSize = new Size(792, 566);
             base.Controls.Add(this.richTextBox);
             base.Icon = (Icon) new ComponentResourceManager(typeof(Report)).GetObject("$this.Icon");
             base.Name = "Report";
