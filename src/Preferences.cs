@@ -471,43 +471,29 @@ namespace JellyBean
 			Module1.WritePrivateProfileString("Font","FontFamily",FontFamily,sFileName);
 			// FontStyle is written as its numeric flags value so Load can cast it back, for
 			// example Bold | Underline becomes 5.
-			UInt16 temp0 = (UInt16)FontStyle;
-			Module1.WritePrivateProfileString("Font","FontStyle",temp0.ToString(),sFileName);
+			Module1.WritePrivateProfileString("Font","FontStyle",((UInt16)FontStyle).ToString(),sFileName);
 			// Single.ToString follows the current culture, so the decimal separator in the file
 			// depends on the regional settings at save time.
-			Single temp1 = FontSize;
-			Module1.WritePrivateProfileString("Font","FontSize",temp1.ToString(),sFileName);
+			Module1.WritePrivateProfileString("Font","FontSize",FontSize.ToString(),sFileName);
 
-			Boolean temp2 = MasterClear;
-			Module1.WritePrivateProfileString("PicOptions","MasterClear",temp2.ToString(),sFileName);
-			Boolean temp3 = HighPower;
-			Module1.WritePrivateProfileString("PicOptions","HighPower",temp3.ToString(),sFileName);
-			Boolean temp4 = USBStatus;
-			Module1.WritePrivateProfileString("PicOptions","USBStatus",temp4.ToString(),sFileName);
+			Module1.WritePrivateProfileString("PicOptions","MasterClear",MasterClear.ToString(),sFileName);
+			Module1.WritePrivateProfileString("PicOptions","HighPower",HighPower.ToString(),sFileName);
+			Module1.WritePrivateProfileString("PicOptions","USBStatus",USBStatus.ToString(),sFileName);
 			Module1.WritePrivateProfileString("PicOptions","ID",ID,sFileName);
 
-			Boolean temp5 = EightBitVariables;
-			Module1.WritePrivateProfileString("CompilerOptions","EightBitVariables",temp5.ToString(),sFileName);
-			Boolean temp6 = UnsignedVariables;
-			Module1.WritePrivateProfileString("CompilerOptions","UnsignedVariables",temp6.ToString(),sFileName);
-			Boolean temp7 = DimVariables;
-			Module1.WritePrivateProfileString("CompilerOptions","DimVariables",temp7.ToString(),sFileName);
-			Boolean temp8 = TimersInterrupts;
-			Module1.WritePrivateProfileString("CompilerOptions","TimersInterrupts",temp8.ToString(),sFileName);
-			Boolean temp9 = DisplayAssembler;
-			Module1.WritePrivateProfileString("CompilerOptions","DisplayAssembler",temp9.ToString(),sFileName);
+			Module1.WritePrivateProfileString("CompilerOptions","EightBitVariables",EightBitVariables.ToString(),sFileName);
+			Module1.WritePrivateProfileString("CompilerOptions","UnsignedVariables",UnsignedVariables.ToString(),sFileName);
+			Module1.WritePrivateProfileString("CompilerOptions","DimVariables",DimVariables.ToString(),sFileName);
+			Module1.WritePrivateProfileString("CompilerOptions","TimersInterrupts",TimersInterrupts.ToString(),sFileName);
+			Module1.WritePrivateProfileString("CompilerOptions","DisplayAssembler",DisplayAssembler.ToString(),sFileName);
  
-			Boolean temp10 = AutoDownload;
-			Module1.WritePrivateProfileString("Options","AutoDownload",temp10.ToString(),sFileName);
-			Boolean temp11 = AutoRun;
-			Module1.WritePrivateProfileString("Options","AutoRun",temp11.ToString(),sFileName);
+			Module1.WritePrivateProfileString("Options","AutoDownload",AutoDownload.ToString(),sFileName);
+			Module1.WritePrivateProfileString("Options","AutoRun",AutoRun.ToString(),sFileName);
  
-			Boolean temp12 = LocalEcho;
-			Module1.WritePrivateProfileString("Console","LocalEcho",temp12.ToString(),sFileName);
+			Module1.WritePrivateProfileString("Console","LocalEcho",LocalEcho.ToString(),sFileName);
 
 			Module1.WritePrivateProfileString("Internet","WebScrapingURL",WebScrapingURL,sFileName);
-			UInt16 temp13 = WebScrapingPoll;
-			Module1.WritePrivateProfileString("Internet","WebScrapingPoll",temp13.ToString(),sFileName);
+			Module1.WritePrivateProfileString("Internet","WebScrapingPoll",WebScrapingPoll.ToString(),sFileName);
 			Module1.WritePrivateProfileString(
 				"Internet","WebScrapingExpression1",WebScrapingExpression1,sFileName);
 			Module1.WritePrivateProfileString("Internet","WebScrapingResult1",WebScrapingResult1,sFileName);
@@ -534,15 +520,12 @@ namespace JellyBean
 			Module1.WritePrivateProfileString("Internet","WebScrapingResult8",WebScrapingResult8,sFileName);
 
 			Module1.WritePrivateProfileString("Internet","EmailHost",EmailHost,sFileName);
-			UInt16 temp14 = EmailPort;
-			Module1.WritePrivateProfileString("Internet","EmailPort",temp14.ToString(),sFileName);
+			Module1.WritePrivateProfileString("Internet","EmailPort",EmailPort.ToString(),sFileName);
 			Module1.WritePrivateProfileString("Internet","EmailUsername",EmailUsername,sFileName);
 			Module1.WritePrivateProfileString("Internet","EmailPassword",EmailPassword,sFileName);
 			Module1.WritePrivateProfileString("Internet","EmailFrom",EmailFrom,sFileName);
-			Boolean temp15 = EmailLimit;
-			Module1.WritePrivateProfileString("Internet","EmailLimit",temp15.ToString(),sFileName);
-			UInt16 temp16 = EmailMinutes;
-			Module1.WritePrivateProfileString("Internet","EmailMinutes",temp16.ToString(),sFileName);
+			Module1.WritePrivateProfileString("Internet","EmailLimit",EmailLimit.ToString(),sFileName);
+			Module1.WritePrivateProfileString("Internet","EmailMinutes",EmailMinutes.ToString(),sFileName);
 
 			Module1.WritePrivateProfileString("Internet","EmailTo1",EmailTo1,sFileName);
 			Module1.WritePrivateProfileString("Internet","EmailSubject1",EmailSubject1,sFileName);
