@@ -213,9 +213,8 @@ namespace JellyBean
 			FontFamily = RetVal.ToString();
 			// FontStyle is a flags enum stored as its integer value. For example, Bold (1) plus
 			// Italic (2) is saved as 3 and read back as Bold | Italic.
-			UInt16 FirstValue = 0;
 			Module1.GetPrivateProfileString("Font","FontStyle",
-				FirstValue.ToString(),RetVal, 256, FileName.ToString());  
+				"0",RetVal, 256, FileName.ToString());  
 			// A value that is not a whole number from 0 to 65535 falls back to Regular instead of
 			// ending Load. This is the only numeric read here that is guarded this way.
 			try
