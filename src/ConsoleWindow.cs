@@ -83,21 +83,21 @@ using System.IO.Ports;
             Font font = new Font(new FontFamily(GenericFontFamilies.Monospace),Preferences.FontSize,FontStyle.Regular);
             richTextBox.Font = font;
 
-            int figTabs = Preferences.Tabs;
-            Size size1 = new Size();
-            Size size2 = TextRenderer.MeasureText("m",  font,size1,TextFormatFlags.NoPadding);
-            Size size3 = TextRenderer.MeasureText("mm", font,size1,TextFormatFlags.NoPadding);
-            int fontWidth0 = size2.Width;
+            int tabColumns = Preferences.Tabs;
+            Size proposedSize = new Size();
+            Size mSize  = TextRenderer.MeasureText("m",  font,proposedSize,TextFormatFlags.NoPadding);
+            Size mmSize = TextRenderer.MeasureText("mm", font,proposedSize,TextFormatFlags.NoPadding);
+            int mWidth = mSize.Width;
             // The width of one character is taken as "mm" minus "m", which cancels the fixed extra
             // that a single measurement includes. For example, if "m" measures 9 and "mm" measures
             // 16, a character is 7 wide.
-            int fontWidth  = size3.Width - fontWidth0;
+            int fontWidth  = mmSize.Width - mWidth;
             int[] tabs = new int[32];
             for (int i = 0; i < 32; i++) {
                 int j = i + 1;
                 // Stops fall every Preferences.Tabs columns. With Tabs 4 and width 7 they fall at
                 // 28, 56, 84 and so on, up to 32 stops.
-                int tab = figTabs * j * fontWidth;
+                int tab = tabColumns * j * fontWidth;
                 tabs[i] = tab;
             }
             richTextBox.SelectionTabs = tabs;
