@@ -87,18 +87,15 @@ using System.IO.Ports;
             Size proposedSize = new Size();
             Size mSize  = TextRenderer.MeasureText("m",  font,proposedSize,TextFormatFlags.NoPadding);
             Size mmSize = TextRenderer.MeasureText("mm", font,proposedSize,TextFormatFlags.NoPadding);
-            int mWidth = mSize.Width;
             // The width of one character is taken as "mm" minus "m", which cancels the fixed extra
             // that a single measurement includes. For example, if "m" measures 9 and "mm" measures
             // 16, a character is 7 wide.
-            int fontWidth  = mmSize.Width - mWidth;
+            int fontWidth  = mmSize.Width - mSize.Width;
             int[] tabs = new int[32];
             for (int i = 0; i < 32; i++) {
-                int j = i + 1;
                 // Stops fall every Preferences.Tabs columns. With Tabs 4 and width 7 they fall at
                 // 28, 56, 84 and so on, up to 32 stops.
-                int tab = tabColumns * j * fontWidth;
-                tabs[i] = tab;
+                tabs[i] = tabColumns * (i + 1) * fontWidth;
             }
             richTextBox.SelectionTabs = tabs;
         }            
