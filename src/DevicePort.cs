@@ -12,11 +12,11 @@ namespace JellyBean
         /// </summary>
         private static SerialPort serialPort = null;
         /// <summary>
-        /// Volatile because the serial event thread reads f and d while the UI thread sets or
-        /// clears them.
+        /// Volatile because the serial event thread reads form and dataCallback while the UI
+        /// thread sets or clears them.
         /// </summary>
-        private static volatile Form f = null;
-        private static volatile callback d = null;
+        private static volatile Form form = null;
+        private static volatile callback dataCallback = null;
         private static SerialDataReceivedEventHandler handler = null;
 
         public DevicePort()
@@ -124,7 +124,7 @@ namespace JellyBean
             }
         }
 
-        public static void AddCallback(Form f, callback d)
+        public static void AddCallback(Form form, callback dataCallback)
         {
             // Clear the old pair first so the event thread never sees a new form paired with an
             // old delegate.
@@ -134,14 +134,14 @@ namespace JellyBean
             // registered.
             Flush();
 
-            DevicePort.f = f;
-            DevicePort.d = d;
+            DevicePort.form = form;
+            DevicePort.dataCallback = dataCallback;
         }
 
         public static void RemoveCallback()
         {
-            f = null;
-            d = null;
+            form = null;
+            dataCallback = null;
         }
 
         public static bool Escape()
@@ -357,12 +357,12 @@ namespace JellyBean
         {
             // The callback is skipped with no handle or while disposing, since Invoke would throw
             // there. Exceptions from the callback are swallowed.
-            if (f != null && d != null)
-                if (f.IsHandleCreated && !f.Disposing)
-                    if (f.InvokeRequired)
+            if (form != null && dataCallback != null)
+                if (form.IsHandleCreated && !form.Disposing)
+                    if (form.InvokeRequired)
                         try
                         {
-                            f.Invoke(d);
+                            form.Invoke(dataCallback);
                         }
                         catch (Exception ex)
                         {
