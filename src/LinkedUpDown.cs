@@ -47,9 +47,7 @@ using System.Windows.Forms;
         }
 
         public override void DownButton () {
-            int n = Items.Count-1;
-            int i = index;
-            if (i < n) index = i+1;
+            if (index < Items.Count-1) index++;
             base.DownButton();
             // The linked control follows SelectedIndex as the base class left it, not the local
             // index.
@@ -57,8 +55,7 @@ using System.Windows.Forms;
         }
 
         public override void UpButton () {
-            int i = index;
-            if (i > 0) index = i-1;
+            if (index > 0) index--;
             base.UpButton();
             if (next!=null) next.Move(SelectedIndex);
         }
@@ -93,7 +90,6 @@ using System.Windows.Forms;
             if (this.index != index) {
                 this.index = index;
                 SelectedIndex = index;
-                LinkedUpDown next = this.next;
                 if (next!=null) next.Move(index);
             }
         }
