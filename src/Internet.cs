@@ -1587,10 +1587,10 @@ namespace JellyBean
 							
 							while (DevicePort.BytesToRead > 0)
 							{
-								int @char = DevicePort.Read(false);
-								emailCommand += (char)@char;
+								int received = DevicePort.Read(false);
+								emailCommand += (char)received;
 
-								if (@char == '\n')
+								if (received == '\n')
 								{
 									break;
 								}
